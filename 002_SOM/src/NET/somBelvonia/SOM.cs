@@ -1,0 +1,593 @@
+ // Algoritmo SOM
+ // Se realizan algunas modificaciones al algoritmo propuesto por Teuvo Kohonen
+ using System;
+using System.Collections; 
+
+namespace SOM.NET.somBelvonia
+{
+    /// <summary>
+    /// SOM trainer over a columnas x renglones grid; call calcula before entrena, then
+    /// finalizaEtiquetado to group the labels by grid cell.
+    /// </summary>
+    public class SOM
+    { 
+        /// <summary>
+        /// ancho becomes the columns and alto the rows; datosNumericos is stored by reference, and
+        /// calcula appends further vectors to it.
+        /// </summary>
+        public SOM(ArrayList datosNumericos, ArrayList datosAlfabeticos, int ancho, int alto, string distancia, string funcion, int tandas)
+        {
+			columnas = ancho;
+			renglones = alto;
+			diferencias = new double[renglones,columnas][];
+			etiquetasEntrada = datosAlfabeticos;
+			etiquetasId = new ArrayList(datosAlfabeticos.Count);
+			etiquetasSalida = new ArrayList[renglones,columnas];
+			neuronas = new double[renglones,columnas][] ;
+			iteraciones = tandas;
+			K = renglones * columnas;
+			tao = -1;
+			taoMax = -1;
+			distanciasReticula = new int[K,K];
+			entrada = datosNumericos;
+			metrica = distancia;
+			vecindad = funcion;
+        }
+
+		public double[,][] _neuronasSalida_ {
+			get {
+				return neuronas;
+			}
+		}   
+
+		public ArrayList[,] _etiquetasSalida_ {
+			get {
+				return etiquetasSalida;
+			}
+		}
+
+		public double minUM;
+		public double maxUM;
+		public int maxFrec;
+		public int ne;
+		public int ns;
+		public long iter;
+		// Arreglo de la vecindad. 
+		double[,] vecindades;
+		double[,][] diferencias;
+		public double[,][] neuronas;
+
+		int columnas;
+		int iteraciones;
+		int K;
+		int renglones;
+
+		int tao;
+		int taoMax;
+		int[,] distanciasReticula;
+
+		ArrayList entrada;
+		ArrayList etiquetasEntrada;
+		ArrayList etiquetasId;
+		ArrayList[,] etiquetasSalida;
+
+		String metrica;
+		String vecindad;
+
+		public void calcula(double[][] X){ 
+			inicializaDatosEntrada(X);
+			inicializaNeuronas();
+			inicializaEtiquetado();
+
+			//se inicializan las distancias entre los pares de neuronas
+			inicializaDistanciasEnReticulaA();
+
+			//se inicializa el arreglo de las vecindades
+			inicializaVecindades();
+		}
+
+		/// <summary>
+		/// The winner's row (ganadora/columnas) is used as the row into distanciasReticula, and l
+		/// runs over the neurons in row-major order.
+		/// </summary>
+		void actualizaVectoresReferencia(int ganadora, int iteracion) {
+			double alfa;
+
+			int l=0;
+			int ganadoraR = ganadora/columnas;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					int k = distanciasReticula[ganadoraR,l++];
+					alfa = vecindades[k,iteracion]; 
+					// Both helpers return new arrays, so the diferencias stored by the search stay
+					// unchanged.
+					neuronas[i,j] = sumaVectores(neuronas[i,j],porEscalar(alfa, diferencias[i,j]));
+				}
+			}
+		}
+
+		int determinaBMUCanberra(double[] dato) {
+			double temp; // distancia de cada neurona del arreglo dado.
+
+			// Distancia de la primera neurona
+			double minimo = Distancia.Canberra(dato, neuronas[0,0]);
+			
+			int ganadora = 0; // Se inicia con la primera neurona como ganadora
+
+			// Se inicia a recorrer el arreglo para buscar su mínimo, en la cual será la ganadora.
+			int k=0;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					temp = Distancia.Canberra(dato, neuronas[i,j]);
+					diferencias[i,j] = restaVectores(dato,neuronas[i,j]); //Se guarda la diferencia entre las dos neuronas antes de actualizar
+
+					if(temp < minimo) {
+						minimo = temp;
+						ganadora = k;
+					}
+					k++;
+				}
+			}
+
+			return ganadora; //Marca la posicion del indice del arreglo de neuronas
+		}
+
+		/// <summary>
+		/// Rebuilds the per-cell label lists; each id is split into a column by %columnas and a row
+		/// by %renglones.
+		/// </summary>
+		public void finalizaEtiquetado() {
+			int renglon, columna;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					etiquetasSalida[i,j] = new ArrayList();
+				}
+			}
+
+			// Every id is still -1 from inicializaEtiquetado, and in C# -1 % n is -1, so indexing
+			// etiquetasSalida throws unless ids are set to non-negative values first.
+			for(int i=0; i<etiquetasId.Count; i++) {
+				columna = (int)etiquetasId[i];
+				columna = columna%columnas;
+				renglon = (int)etiquetasId[i]; 
+				renglon = renglon%renglones;
+				etiquetasSalida[renglon,columna].Add(etiquetasEntrada[i]);
+			}
+		}
+
+		/// <summary>
+		/// Fills distanciasReticula symmetrically using the same walk as the A pass in netBelvonia;
+		/// diffDeRencMin and diffDeRenglMax track the column and row of j, and rAux and
+		/// diffDeRencMax track those of i.
+		/// </summary>
+		private void inicializaDistanciasEnReticulaA() {
+			int temp=0;
+			double rTemp1, rTemp2;
+			int lim1;
+			int diffDeRenglMax=0;
+			int diffDeRencMin=0;
+			int diffDeRencMax;
+			int rAux = temp;
+
+			diffDeRenglMax = temp; diffDeRencMin = temp; diffDeRencMax=temp;
+
+			for(int j=0; j<K; j++) {
+				//Verifica si se trata de una posicion en el renglon par o non
+				rTemp1=diffDeRencMin%2;
+
+				for(int i=j; i<K; i++) {
+					//Verifica si se trata de una posicion en el renglon par o non
+					rTemp2=rAux%2;
+
+					//Calcula la diferencia de renglon lim1 entre la maxima y su minima
+					lim1 = (int)(Math.Sqrt(Math.Pow(rAux-diffDeRencMin,2)));
+					temp=lim1;
+					lim1 = diffDeRenglMax + lim1/2;
+
+					//Se si ambos renglones son pares ponle una a lim1 que es la diferencia en y
+					if(rTemp1==0 && rTemp2!=0) {
+						lim1++;
+					}
+
+					//Si las dos columnas estan en el mismo renglon
+					if(diffDeRenglMax == diffDeRencMax || lim1 > diffDeRencMax) {
+						lim1 = diffDeRencMax;
+					}
+
+					//Calcula la diferencia de renglon lim1 entre la maxima y su minima
+					temp = temp+(int)(Math.Sqrt(Math.Pow(diffDeRencMax-lim1,2)));
+
+					//Se guarda en el arreglo la distancia entre las i y j
+					distanciasReticula[j,i] = temp;
+					distanciasReticula[i,j] = temp;
+
+					//Obtienen el numero de renglon si y sj1 = posiciones en diffDeRenglMax, diffDeRencMax = posiciones en diffDeRencMin
+					diffDeRencMax = diffDeRencMax + (rAux+1)/columnas;
+
+					//Obtienen el numero de columna
+					rAux = (rAux+1)%columnas;
+				}
+
+				//Obtienen el numero de renglon
+				diffDeRenglMax = diffDeRenglMax + (diffDeRencMin+1)/columnas;
+
+				diffDeRencMin = (diffDeRencMin+1)%columnas;
+				diffDeRencMax = diffDeRenglMax;
+				rAux = diffDeRencMin;
+			}
+		}
+
+		/// <summary>
+		/// The same walk as the A pass with the parity condition reversed; calcula does not call
+		/// it.
+		/// </summary>
+		private void inicializaDistanciasEnReticulaB() {
+			int temp = 0;
+			double rTemp1, rTemp2;
+			int lim1;
+			int diffDeRenglMax = 0;
+			int diffDeRencMin = 0;
+			int diffDeRencMax;
+			int rAux = temp;
+
+			diffDeRenglMax = temp; diffDeRencMin = temp; diffDeRencMax=temp;
+
+			for(int j=0; j<K; j++) {
+				rTemp1=diffDeRencMin%2;
+
+				for(int i=j; i<K; i++) {
+					rTemp2=rAux%2;
+					lim1 = (int)(Math.Sqrt(Math.Pow(rAux-diffDeRencMin,2)));
+					temp=lim1;
+					lim1= diffDeRenglMax + lim1/2;
+
+					if(rTemp1 !=0 && rTemp2==0) {
+						lim1++;
+					}
+
+					if(diffDeRenglMax==diffDeRencMax || lim1>diffDeRencMax) {
+						lim1=diffDeRencMax;
+					}
+
+					temp = temp+(int)(Math.Sqrt(Math.Pow(diffDeRencMax-lim1,2)));
+
+					distanciasReticula[j,i] = temp;
+					distanciasReticula[i,j] = temp;
+
+					diffDeRencMax = diffDeRencMax + (rAux+1)/columnas;
+				
+					rAux= (rAux+1)%columnas;
+				}
+						
+				diffDeRenglMax= diffDeRenglMax+ (diffDeRencMin+1)/columnas;
+				diffDeRencMin = (diffDeRencMin+1)%columnas;
+				diffDeRencMax = diffDeRenglMax;
+				rAux = diffDeRencMin;
+			}
+		}
+
+		private void inicializaEtiquetado() {
+			for(int i=0; i<etiquetasEntrada.Count; i++) {
+				etiquetasId.Add(-1);
+			}
+		}
+
+		/// <summary>
+		/// Each weight starts uniform in [-5,5); temp is cloned so neurons do not share one array,
+		/// and a new Random per call uses a time-based seed.
+		/// </summary>
+		private void inicializaNeuronas() {
+			double[] temp;
+			// entrada must already be non-empty, otherwise entrada[0] throws.
+			int tam = ((double[])entrada[0]).Length;
+			temp = new double[tam];
+   
+			Random r = new Random();
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					for(int k=0; k<tam; k++) {
+						temp[k] = r.NextDouble()*10-5; 
+					}
+					neuronas[i,j] = (double[])temp.Clone();
+				}
+			}
+		}
+
+		private void inicializaDatosEntrada(double[][] X) {
+			for(int i=0; i<X.Length; i++) {
+				entrada.Add(X[i]);
+			} 
+		}
+
+		// Método para implementar las diferentes vecindades (Lineal (Triangulo), Gaussiana (normal), Sigmoidal, Umbral) 
+		private void inicializaVecindades() {
+ 
+			double expResultado, alfa; 
+			// Scans the whole upper triangle for the largest distance, so every index read in
+			// actualizaVectoresReferencia stays inside the table.
+			int maxdistEnArreglo = distanciasReticula[0,K-1];
+			int rNeurona; 
+			int rColumna;
+			 
+			for(rNeurona=0; rNeurona<K; rNeurona++) {
+				for(rColumna = rNeurona; rColumna<(K); rColumna++) {
+					if(maxdistEnArreglo<distanciasReticula[rNeurona,rColumna]) {
+						maxdistEnArreglo = distanciasReticula[rNeurona, rColumna];
+					}
+				}
+			}
+					
+			int radioVecindad = maxdistEnArreglo/2; 
+			
+			vecindades = new double[maxdistEnArreglo+1, iteraciones];
+			
+			switch(vecindad) {
+				case "Lineal":
+					for(int i=0; i<=maxdistEnArreglo; i++) {
+						for(int j=1; j<=iteraciones; j++) {
+							expResultado = Math.Exp(-Math.Pow(i,2) / (2*Math.Pow(-(radioVecindad)*((j-1D)/(iteraciones-1D))+(radioVecindad),2)));
+							// NaN never equals itself, so Equals(Double.NaN) is used here; a "=="
+							// test would always be false.
+							if(expResultado.Equals(Double.NaN)) {
+								expResultado = 0.0;
+							}
+							// Linear decay from 0.9 to 0 needs iteraciones >= 2; with 1 pass, 0/0
+							// gives NaN.
+							alfa = 0.9 *((iteraciones-j)/(iteraciones-1D));
+							vecindades[i,j-1] = expResultado * alfa;
+						}
+					}
+					break;
+				case "Gaussiana":
+					for(int i=0; i<=maxdistEnArreglo; i++) { 
+						for(int j=1; j<=iteraciones; j++) {
+							expResultado = Math.Exp(-Math.Pow(i,2) / (2*Math.Pow(-(radioVecindad)*((j-1D)/(iteraciones-1D))+(radioVecindad) ,2)));
+							if(expResultado.Equals(Double.NaN)) {
+								expResultado = 0.0;
+							}
+							// The sigmoid midpoint is at 87.5% of the passes; with 8 passes alfa
+							// is about 0.45 at pass 7.
+							alfa = 0.9*(1-((1/(1+Math.Exp(-1*j+(iteraciones*0.875))))));
+							vecindades[i,j-1] = (expResultado)*(alfa);
+						}
+					}
+					break;
+				// These functions leave the table all zeros, so training does not move the
+				// weights.
+				case "Sigmoidal en [0,1]":break;
+				case "Sigmoidal en [-1,1]":break;
+				case "Unmbral":break;
+			}
+		} 
+
+		/// <summary>
+		/// An unknown metric name matches no case, so the weights stay as initialised.
+		/// </summary>
+		public void entrena() { 
+			int nEntradas = entrada.Count;
+			int mejorNeurona;
+
+			switch(metrica) {
+				case "Canberra":
+					for(int i=0; i<iteraciones; i++) {
+						for(int j=0; j<nEntradas; j++) {
+							mejorNeurona = determinaBMUCanberra((double[])entrada[j]);
+							actualizaVectoresReferencia(mejorNeurona,i);
+						}
+					}
+					break;
+				case "Euclideana":
+					for(int i=0; i<iteraciones; i++) {
+						for(int j=0; j<nEntradas; j++) {
+							mejorNeurona = determinaBMUEuclideana((double[])entrada[j]);
+							actualizaVectoresReferencia(mejorNeurona,i);
+						}
+					}
+					break;
+				case "Manhattan":
+					for(int i=0; i<iteraciones; i++) {
+						for(int j=0; j<nEntradas; j++) {
+							mejorNeurona = determinaBMUManhattan((double[])entrada[j]); 
+							actualizaVectoresReferencia(mejorNeurona,i);
+						}
+					} 
+					break;
+				case "Minkowski":
+					for(int i=0; i<iteraciones; i++) {
+						for(int j=0; j<nEntradas; j++) {
+							mejorNeurona = determinaBMUMinkowski((double[])entrada[j]);
+							actualizaVectoresReferencia(mejorNeurona,i);
+						}
+					}
+					break;
+				case "Pearson":
+					for(int i=0; i<iteraciones; i++) {
+						for(int j=0; j<nEntradas; j++) {
+							mejorNeurona = determinaBMUPearson((double[])entrada[j]);
+							actualizaVectoresReferencia(mejorNeurona,i);
+						}
+					}
+					break;
+				case "Separación Angular":
+					for(int i=0; i<iteraciones; i++) {
+						for(int j=0; j<nEntradas; j++) {
+							mejorNeurona = determinaBMUSeparacionAngular((double[])entrada[j]);
+							actualizaVectoresReferencia(mejorNeurona,i);
+						}
+					}
+					break;
+			}
+		} 
+
+		int determinaBMUEuclideana(double[] dato) {
+			double temp;
+
+			double minimo = Distancia.Euclideana(dato, neuronas[0,0]);
+			int ganadora = 0; 
+
+			int k=0;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					temp = Distancia.Euclideana(dato, neuronas[i,j]);
+					diferencias[i,j] = restaVectores(dato,neuronas[i,j]);
+
+					if(temp < minimo) {
+						minimo = temp;
+						ganadora = k;
+					}
+					k++;
+				}
+			}
+
+			return ganadora;
+		} 
+
+		int determinaBMUManhattan(double[] dato) {
+			double temp;
+			double minimo = Distancia.Manhattan(dato, neuronas[0,0]);
+
+			int ganadora = 0;
+
+			int k=0;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					temp = Distancia.Manhattan(dato, neuronas[i,j]);
+					diferencias[i,j] = restaVectores(dato,neuronas[i,j]);
+
+					if(temp < minimo) {
+						minimo = temp;
+						ganadora = k;
+					}
+					k++;
+				}
+			}
+
+			return ganadora;  
+		}
+
+		int determinaBMUMinkowski(double[] dato) {
+			double temp;
+			double minimo = Distancia.Minkowski(dato, neuronas[0,0],1);
+
+			int ganadora = 0; 
+
+			int k=0;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					temp = Distancia.Minkowski(dato, neuronas[i,j],1);
+					diferencias[i,j] = restaVectores(dato,neuronas[i,j]);
+
+					if(temp < minimo) {
+						minimo = temp;
+						ganadora = k;
+					}
+					k++;
+				}
+			}
+
+			return ganadora;  
+		}
+
+		int determinaBMUPearson(double[] dato) {
+			double temp;
+			double minimo = Distancia.Pearson(dato, neuronas[0,0]);
+
+			int ganadora = 0; 
+
+			int k=0;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					temp = Distancia.Pearson(dato, neuronas[i,j]);
+					diferencias[i,j] = restaVectores(dato,neuronas[i,j]);
+					if(temp < minimo) {
+						minimo = temp;
+						ganadora = k;
+					}
+					k++;
+				}
+			}
+
+			return ganadora;  
+		}
+
+		int determinaBMUSeparacionAngular(double[] dato) {
+			double temp;
+			double minimo = Distancia.SeparacionAngular(dato, neuronas[0,0]);
+			
+			int ganadora = 0; 
+
+			int k=0;
+
+			for(int i=0; i<renglones; i++) {
+				for(int j=0; j<columnas; j++) {
+					temp = Distancia.SeparacionAngular(dato, neuronas[i,j]);
+					diferencias[i,j] = restaVectores(dato,neuronas[i,j]);
+
+					if(temp < minimo) {
+						minimo = temp;
+						ganadora = k;
+					}
+					k++;
+				}
+			}
+
+			return ganadora;
+		}
+		 
+		double[] porEscalar(double escalar, double[] X) {  
+			double[] aux; 
+			int l = X.Length;
+			
+			aux = new double[l];
+			
+			for(int i=0; i<l; i++) {
+				aux[i] = X[i]*escalar;
+			}
+			
+			return aux;   
+		} 
+		
+		/// <summary>
+		/// Returns null when the lengths differ, and the update step would then fail on that null.
+		/// </summary>
+		double[] restaVectores(double[] X, double[] Y) {  
+			double[] resultado; 
+			int n = X.Length; 
+			resultado = new double[n];
+
+			if(n == Y.Length) {
+				for(int i=0; i<n; i++) {
+					resultado[i] = X[i]-Y[i];
+				}
+			} else {
+				return null;
+			}
+
+			return resultado;   
+		} 
+		
+		double[] sumaVectores(double[] X, double[] Y) {  
+			double[] resultado;   
+			int n = X.Length;  
+			resultado = new double[n];
+
+			if(n == Y.Length) {
+				for(int i=0; i<n; i++) {
+					resultado[i] = X[i]+Y[i];
+				}
+			} else {
+				return null;
+			}
+
+			return resultado;   
+		}
+    } 
+}
