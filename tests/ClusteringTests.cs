@@ -1,0 +1,73 @@
+using System.Collections;
+using Clustering;
+using ComponentesGraficosWPF.Labels;
+using LabSOM2D.Util;
+using MineriaDatos.DistanciaMultidimensional;
+using Xunit;
+
+namespace LabSOM2D.Tests
+{
+    public class ClusteringTests
+    {
+        private static ClusterCollection twoGroups(double gap)
+        {
+            var clusters = new ClusterCollection(2, 2);
+            clusters[0].Add(new double[] { 0, 0 });
+            clusters[0].Add(new double[] { 0, 1 });
+            clusters[1].Add(new double[] { gap, 0 });
+            clusters[1].Add(new double[] { gap, 1 });
+            return clusters;
+        }
+
+        [Fact]
+        public void EuclideanDistanceOfAKnownPair()
+        {
+            Assert.Equal(5.0, Euclidiana.Instancia.Calcula(new double[] { 0, 0 }, new double[] { 3, 4 }), 10);
+            Assert.Equal("Euclidiana", Euclidiana.Instancia.newInstance().NombreDistancia);
+        }
+
+        [Fact]
+        public void EvaluationGrowsWithTheSeparationOfTheGroups()
+        {
+            // Delta of a two-member group is 2/2*1*1 = 1; the mean cross distance for gap 10 is
+            // (10 + 10 + 2*sqrt(101)) / 4.
+            double expected = (20 + 2 * System.Math.Sqrt(101)) / 4;
+            Assert.Equal(expected, twoGroups(10).clusteringEvalAllData(Euclidiana.Instancia), 10);
+            Assert.True(twoGroups(10).clusteringEvalAllData(Euclidiana.Instancia) > twoGroups(2).clusteringEvalAllData(Euclidiana.Instancia));
+            // Means (0,0.5) and (10,0.5): 10, scaled by 2/2*1.
+            Assert.Equal(10.0, twoGroups(10).clusteringEvalBasedOnMean(Euclidiana.Instancia), 10);
+        }
+
+        [Fact]
+        public void RevuelveKeepsTheSameRowsInAnotherOrder()
+        {
+            var rows = new double[20][];
+            for (int i = 0; i < rows.Length; i++)
+                rows[i] = new double[] { i };
+            var shuffled = new dataGenerator().revuelve(rows);
+            Assert.Equal(rows.Length, shuffled.Length);
+            Assert.Equal(new HashSet(rows), new HashSet(shuffled));
+            Assert.NotEqual(rows, shuffled);
+        }
+
+        private class HashSet : System.Collections.Generic.HashSet<double[]>
+        {
+            public HashSet(double[][] rows) : base(rows) { }
+            public override bool Equals(object obj) { return SetEquals((HashSet)obj); }
+            public override int GetHashCode() { return 0; }
+        }
+
+        [Fact]
+        public void LabelSetsKeepTheirRowsAndTheSingletonIsRenewed()
+        {
+            var rows = new[] { new[] { new ArrayList { "a" } }, new[] { new ArrayList { "b" } } };
+            MapedLabels.Instancia = null;
+            MapedLabels.Instancia.Add(new LabelSet(rows, "Set0"));
+            Assert.Equal(1, MapedLabels.Instancia.Count);
+            Assert.Equal("b", MapedLabels.Instancia[0][1][0][0]);
+            Assert.Equal("Set0", MapedLabels.Instancia[0].LabelSetName);
+            MapedLabels.Instancia = null;
+            Assert.Equal(0, MapedLabels.Instancia.Count);
+        }
+    }
+}
