@@ -63,11 +63,11 @@ namespace LabSOM2D.Tests
             var rows = new[] { new[] { new ArrayList { "a" } }, new[] { new ArrayList { "b" } } };
             MapedLabels.Instancia = null;
             MapedLabels.Instancia.Add(new LabelSet(rows, "Set0"));
-            Assert.Equal(1, MapedLabels.Instancia.Count);
+            Assert.Single(MapedLabels.Instancia);
             Assert.Equal("b", MapedLabels.Instancia[0][1][0][0]);
             Assert.Equal("Set0", MapedLabels.Instancia[0].LabelSetName);
             MapedLabels.Instancia = null;
-            Assert.Equal(0, MapedLabels.Instancia.Count);
+            Assert.Empty(MapedLabels.Instancia);
         }
     }
 }

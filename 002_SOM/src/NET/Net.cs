@@ -1,4 +1,5 @@
 using System;
+using MineriaDatos.DistanciaMultidimensional;
 
 namespace SOM.NET
 {
@@ -15,6 +16,10 @@ namespace SOM.NET
 		public Neuron[][] neurons;
 		public double[][] X;
 		public int ne,ns; 
+		public int height, width;
+		public string[] ComponentNames;
+		public bool indicator;
+		public string dataStruncture;
 		public long iterAllSamples;
 		public long iter;
 		public int iterOneSample;
@@ -33,6 +38,7 @@ namespace SOM.NET
 		{
 			ne=numNE;
 			ns=numNS;
+			height = width = numNS;
 			neurons=new Neuron[numNS][];
             for (int ii = 0; ii < numNS; ii++)
 			{
@@ -51,6 +57,7 @@ namespace SOM.NET
 		{
 			ne = numNE;
 			ns = numNS;
+			height = width = numNS;
 			somParameters = somPara;
 			neurons = new Neuron[numNS][];
 			for (int ii=0;ii < numNS;ii++)
@@ -68,6 +75,7 @@ namespace SOM.NET
 		{
 			ne=numNE;
 			ns=numNS;
+			height = width = numNS;
 			neurons=new Neuron[numNS][];
 			for (int ii=0;ii<numNS;ii++)
 			{
@@ -85,6 +93,7 @@ namespace SOM.NET
 			ne=numNE;
 			somParameters=somPara;
 			ns = numNS;
+			height = width = numNS;
 			neurons=new Neuron[numNS][];
 			for (int ii=0;ii<numNS;ii++)
 			{
@@ -98,12 +107,30 @@ namespace SOM.NET
 
 		}
 		/// <summary>
+		/// Grid of height_ rows by width_ columns whose cells the caller fills with Neuron or
+		/// BatchNeuron; ns, which scales sigma, is the mean side.
+		/// </summary>
+		public Net(int numNE, int height_, int width_, SOMParameters somPara)
+		{
+			ne = numNE;
+			height = height_;
+			width = width_;
+			ns = (height_ + width_) / 2;
+			somParameters = somPara;
+			neurons = new Neuron[height_][];
+			for (int ii = 0; ii < height_; ii++)
+			{
+				neurons[ii] = new Neuron[width_];
+			}
+		}
+		/// <summary>
 		/// With data set, actualizaW uses the five-argument Neuron update instead of actualizaWYo2.
 		/// </summary>
 		public Net(int numNE,int numNS,bool random,bool data)
 		{
 			ne = numNE;
 			ns = numNS;
+			height = width = numNS;
 			Data=data;
 			neurons=new Neuron[numNS][];
             for (int ii = 0; ii < numNS; ii++)
@@ -128,9 +155,9 @@ namespace SOM.NET
             double h_t = somParameters.getLearningF(t);
 			double sigma_t=somParameters.getSigma(t, iterAllSamples, ns);
 
-			for (int ii=0;ii < ns;ii++)
+			for (int ii=0;ii < height;ii++)
 			{
-				for (int jj=0;jj < ns;jj++)
+				for (int jj=0;jj < width;jj++)
 				{
 					if(win!=null && neurons[ii][jj] !=null)
 					{
@@ -164,9 +191,9 @@ namespace SOM.NET
             double h_t = somParameters.getLearningF(t);
             double sigma_t = somParameters.getSigma(t, iterAllSamples, ns);
 
-			for (int ii=0;ii < ns;ii++)
+			for (int ii=0;ii < height;ii++)
 			{
-				for (int jj=0;jj < ns;jj++)
+				for (int jj=0;jj < width;jj++)
 				{
 					if(win!=null && neurons[ii][jj] !=null)
 					{
@@ -257,9 +284,9 @@ namespace SOM.NET
 			
 			double minActiva = neurons[0][0].getActiva(x);
 			Neuron minNeuron = neurons[0][0];
-			for (int ii=0;ii<ns;ii++)
+			for (int ii=0;ii<height;ii++)
 			{
-				for (int jj=0;jj<ns;jj++)
+				for (int jj=0;jj<width;jj++)
 				{ 
 					if(neurons[ii][jj].getActiva(x) < minActiva)
 					{
@@ -269,6 +296,104 @@ namespace SOM.NET
 				}
 			}
 			return minNeuron;
+		}
+		/// <summary>
+		/// Same search as getWinner(x), measured with the distance d.
+		/// </summary>
+		public Neuron getWinner(double[] x, DistanciaMD d)
+		{
+			double minActiva = neurons[0][0].getActiva(x, d);
+			Neuron minNeuron = neurons[0][0];
+			for (int ii = 0; ii < height; ii++)
+			{
+				for (int jj = 0; jj < width; jj++)
+				{
+					if (neurons[ii][jj].getActiva(x, d) < minActiva)
+					{
+						minNeuron = neurons[ii][jj];
+						minActiva = neurons[ii][jj].activacion;
+					}
+				}
+			}
+			return minNeuron;
+		}
+
+		/// <summary>
+		/// Puts x, its name and its distance into the cell of its winner, which it returns.
+		/// </summary>
+		public Neuron addToWinner(double[] x, string name)
+		{
+			Neuron win = getWinner(x, somParameters.distanciaMD);
+			win.voronoiVectors.Add(x);
+			win.voronoiLabels.Add(name);
+			win.voronoiActivations.Add(win.activacion);
+			return win;
+		}
+
+		/// <summary>
+		/// Empties every cell, then maps each row of data to its winner.
+		/// </summary>
+		public void mapData(double[][] data, string[] names)
+		{
+			reSetVoronios();
+			for (int i = 0; i < data.Length; i++)
+			{
+				addToWinner(data[i], names[i]);
+			}
+		}
+
+		/// <summary>
+		/// Maps each labelled row to its winner; newMapedLabels holds only this set's labels.
+		/// </summary>
+		public void mapLabels(double[][] rawLabels, string[] labels)
+		{
+			for (int ii = 0; ii < height; ii++)
+			{
+				for (int jj = 0; jj < width; jj++)
+				{
+					neurons[ii][jj].newMapedLabels = new System.Collections.ArrayList();
+				}
+			}
+			for (int i = 0; i < rawLabels.Length; i++)
+			{
+				Neuron win = getWinner(rawLabels[i], somParameters.distanciaMD);
+				win.mapedLabels.Add(labels[i]);
+				win.vectorOfMappedLabels.Add(rawLabels[i]);
+				win.newMapedLabels.Add(labels[i]);
+			}
+		}
+
+		/// <summary>
+		/// Each indicator row names a data row; its first value goes to the neuron whose cell holds
+		/// that row.
+		/// </summary>
+		public void mapIndicators(double[][] values, string[] names)
+		{
+			for (int ii = 0; ii < height; ii++)
+			{
+				for (int jj = 0; jj < width; jj++)
+				{
+					foreach (string label in neurons[ii][jj].voronoiLabels)
+					{
+						int row = Array.IndexOf(names, label);
+						if (row >= 0)
+						{
+							neurons[ii][jj].mapedIndicator.Add(values[row][0]);
+						}
+					}
+				}
+			}
+		}
+
+		public void reSetMapedIndicators()
+		{
+			for (int ii = 0; ii < height; ii++)
+			{
+				for (int jj = 0; jj < width; jj++)
+				{
+					neurons[ii][jj].mapedIndicator.Clear();
+				}
+			}
 		}
         /// <summary>
         /// Stores each neuron's average weight distance to its grid neighbours (U-matrix value) and
@@ -367,9 +492,9 @@ namespace SOM.NET
         public double getMasAlejado(Neuron win)
         {
             double einfo = 0;
-            for (int ii = 0; ii < ns; ii++)
+            for (int ii = 0; ii < height; ii++)
             {
-                for (int jj = 0; jj < ns; jj++)
+                for (int jj = 0; jj < width; jj++)
                 {
                     double dist = neurons[ii][jj].activacion - win.activacion;
                     if (dist > einfo)
@@ -380,9 +505,9 @@ namespace SOM.NET
         }
         public void reSetVoronios()
         {
-            for (int ii = 0; ii < ns; ii++)
+            for (int ii = 0; ii < height; ii++)
             {
-                for (int jj = 0; jj < ns; jj++)
+                for (int jj = 0; jj < width; jj++)
                 {
                     neurons[ii][jj].reSetVoronio();
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using SOM.Util;
+using MineriaDatos.DistanciaMultidimensional;
 
 namespace SOM.NET
 {
@@ -22,6 +23,15 @@ namespace SOM.NET
 		public int ia,ja,ka;
 		public ArrayList Asociatedfeatures=new ArrayList();
 		public ArrayList AsociatedfeaturesActivations=new ArrayList();
+		// Cell of the last mapping: the rows won, their names and their distances.
+		public ArrayList voronoiVectors = new ArrayList();
+		public ArrayList voronoiLabels = new ArrayList();
+		public ArrayList voronoiActivations = new ArrayList();
+		// Labels and indicator values loaded from files and mapped to this neuron.
+		public ArrayList mapedLabels = new ArrayList();
+		public ArrayList vectorOfMappedLabels = new ArrayList();
+		public ArrayList newMapedLabels = new ArrayList();
+		public ArrayList mapedIndicator = new ArrayList();
         public bool isRandom = false;
 
 		public double promUM=0;
@@ -189,7 +199,15 @@ namespace SOM.NET
 		}
 
 
-		
+		/// <summary>
+		/// Distance d from x to w, also cached in activacion.
+		/// </summary>
+		public double getActiva(double[] x, DistanciaMD d)
+		{
+			activacion = d.Calcula(x, w);
+			return activacion;
+		}
+
 		/// <summary>
 		/// Before step 1000 moves w toward x; afterwards moves by x minus the winner's weights, so
 		/// all neurons shift by the same offset scaled by h.
@@ -298,6 +316,9 @@ namespace SOM.NET
 		{
 			Asociatedfeatures.Clear();
 			AsociatedfeaturesActivations.Clear();
+			voronoiVectors.Clear();
+			voronoiLabels.Clear();
+			voronoiActivations.Clear();
 		}
 
 		public void initializeW()

@@ -1,4 +1,5 @@
 using System;
+using MineriaDatos.DistanciaMultidimensional;
 
 namespace SOM.NET
 {
@@ -57,6 +58,10 @@ namespace SOM.NET
 		/// </summary>
 		public int selectedFunction;
 		/// <summary>
+		/// Distance between data and weight vectors.
+		/// </summary>
+		public DistanciaMD distanciaMD = Euclidiana.Instancia;
+		/// <summary>
 		/// Default constructor.
 		/// </summary>
 		public SOMParameters()
@@ -113,6 +118,14 @@ namespace SOM.NET
 				}
 			}
 			return sigmaMo;
+		}
+
+		/// <summary>
+		/// Sigma of step t for a grid of side ns; the batch parameters have their own schedule.
+		/// </summary>
+		public virtual double getSigma(int t, double ns)
+		{
+			return getSigma(t, 0, ns);
 		}
 	}
 }

@@ -61,6 +61,10 @@ namespace SOM.Util
 			// distances are being compared.
 			return Math.Pow(x,2)+Math.Pow(y,2)+Math.Pow(z,2);
 		}
+		public double[] toDoubleArray()
+		{
+			return new double[] { x, y, z };
+		}
 		//Operators
 
 

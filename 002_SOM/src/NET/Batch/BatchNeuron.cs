@@ -7,48 +7,28 @@ namespace SOM.NET.Batch
 	/// <summary>
 	/// Batch-training unit that collects the samples it wins and computes their mean.
 	/// </summary>
-	public class BatchNeuron
+	[Serializable]
+	public class BatchNeuron : Neuron
 	{
 
-		//pesos
-		public double[] w;
-		public double w_magnitud;
 		public double[] Xvoronoi;
-		public CVector graphicalPos;
-		public double activacion;
-		public string name="Noname";
-		public int ia,ja,ka;
-		public ArrayList Asociatedfeatures=new ArrayList();
-		public bool isRandom = false;
-		public double promUM=0;
 		public bool voronoiChanged;
 
-		public BatchNeuron(int numEn,int i_,int j_, bool random)
+		public BatchNeuron(int numEn,int i_,int j_, bool random) : base(numEn, i_, j_)
 		{
-			w=new double[numEn];
 			if(random)
 			{
 				initializeW(random);
 			}
 			Xvoronoi=new double[numEn];
-			graphicalPos=new CVector((float)i_,(float)j_,0);
-			name="" +i_+ "" +j_;
-			ia=i_;
-			ja=j_;
 		}
-		public BatchNeuron(int numEn,int i_,int j_,int k_, bool random)
+		public BatchNeuron(int numEn,int i_,int j_,int k_, bool random) : base(numEn, i_, j_, k_)
 		{
-			w=new double[numEn];
 			if(random)
 			{
 				initializeW(random);
 			}
 			Xvoronoi=new double[numEn];
-			graphicalPos=new CVector((float)i_,(float)j_,(float)k_);
-			name="" +i_+ "" +j_+ "" +k_;
-			ia=i_;
-			ja=j_;
-			ka=k_;
 		}
 		/// <summary>
 		/// Features must be double[] of at least w.Length entries, because the centroid casts each
@@ -56,12 +36,12 @@ namespace SOM.NET.Batch
 		/// </summary>
 		public void addFeature(Object feature)
 		{
-			Asociatedfeatures.Add(feature);
+			voronoiVectors.Add(feature);
 			voronoiChanged=true;
 		}
 		/// <summary>
-		/// Recomputes the mean only after a feature has been added; with no features it divides by
-		/// zero and yields NaN. voronoiChanged is never reset here.
+		/// Recomputes the mean of the cell (voronoiVectors) only after a vector has been added; with
+		/// none it divides by zero and yields NaN. voronoiChanged is never reset here.
 		/// </summary>
 		public void calculaCnetroideVoronoi()
 		{
@@ -70,29 +50,16 @@ namespace SOM.NET.Batch
 			
 				for(int i=0; i < w.Length;i++)
 				{
-					int max= Asociatedfeatures.Count;
+					int max= voronoiVectors.Count;
 					double value=0;
 					for(int j=0;j<max;j++)
 					{
-						value+=((double[])Asociatedfeatures[j])[i];
+						value+=((double[])voronoiVectors[j])[i];
 					}
 					Xvoronoi[i]=value/max;
 				}
 			}
 		}
-
-		public double getActiva(double[] x)
-		{
-			double sum=0;
-			for(int ii=0; ii < x.Length;ii++)
-			{
-				sum+=Math.Pow(x[ii]-w[ii],2);
-			}
-			sum=Math.Sqrt(sum);
-			activacion=sum;
-			return sum;
-		}
-
 
 		public double getDistancia(BatchNeuron n)
 		{
@@ -106,7 +73,7 @@ namespace SOM.NET.Batch
 		}
 	
 
-		public void initializeW(bool random)
+		public new void initializeW(bool random)
 		{
 
 			if(random)

@@ -135,7 +135,7 @@ namespace SOM.NET.Batch
 			{
 				for(int j=0;j<this.ns;j++)
 				{
-					neurons[i][j].Asociatedfeatures.Clear();	
+					neurons[i][j].voronoiVectors.Clear();	
 				}
 			}
 		}
@@ -171,7 +171,7 @@ namespace SOM.NET.Batch
 				{
 					// Neurons that won no sample are skipped; if no neuron won any sample, den
 					// stays 0 and the weights become NaN.
-					if(this.neurons[i][j].Asociatedfeatures.Count>0)
+					if(this.neurons[i][j].voronoiVectors.Count>0)
 					{
 						double dij=this.getDiference(n1,neurons[i][j]);
 				
@@ -181,9 +181,9 @@ namespace SOM.NET.Batch
 
 						for( int k=0; k<this.neurons[i][j].Xvoronoi.Length;k++)
 						{
-							num[k]+=this.neurons[i][j].Asociatedfeatures.Count*dik*this.neurons[i][j].Xvoronoi[k];
+							num[k]+=this.neurons[i][j].voronoiVectors.Count*dik*this.neurons[i][j].Xvoronoi[k];
 						}
-						den+=this.neurons[i][j].Asociatedfeatures.Count*dik;
+						den+=this.neurons[i][j].voronoiVectors.Count*dik;
 					}
 				}
 			}

@@ -3,21 +3,19 @@ namespace SOM.NET.Batch
 	/// <summary>
 	/// Learning-rate and neighbourhood schedules for batch training, indexed by epoch t.
 	/// </summary>
-	public class BatchSOMParameters
+	[System.Serializable]
+	public class BatchSOMParameters : SOMParameters
 	{
-		public bool alfaContinious;
-		public bool sigmaContinious;
-		public int selectedFunction;
-		public double alfaMaxValue = 0.9;
-		public int alfaTimeToChange = 1;
-		public double alfaValueToChange = 0.02;
-
-		public int sigmaTimeToChange = 1;
 		public double sigmaDivRadio = 2;
-		public long MaxIter = 20;
+		/// <summary>
+		/// Scales each updated weight vector so that its largest component is 1.
+		/// </summary>
+		public bool normalizeBatch;
 
 		public BatchSOMParameters() {
-
+			alfaTimeToChange = 1;
+			sigmaTimeToChange = 1;
+			MaxIter = 20;
 		}
 	
 
@@ -26,7 +24,7 @@ namespace SOM.NET.Batch
 		/// to 0 at alfaTimeToChange, then jumps to alfaValueToChange scaled by 1-t/MaxIter. E.g.
 		/// max 0.9, change at 10, t=5 gives 0.45.
 		/// </summary>
-		public double getLearningF(int t)
+		public new double getLearningF(int t)
 	{
 		if(alfaContinious)
 			return alfaMaxValue*(1- (double)t/(double)MaxIter);
@@ -40,7 +38,7 @@ namespace SOM.NET.Batch
 		/// <summary>
 		/// Radius is floored at 1; e.g. ns=10, divisor 2, MaxIter 20, t=10 gives 5*(0.5)=2.5.
 		/// </summary>
-		public double getSigma(int t, double ns)
+		public override double getSigma(int t, double ns)
 	{
 		double value = 1.0;
 		if (sigmaContinious) 

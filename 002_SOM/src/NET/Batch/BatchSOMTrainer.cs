@@ -351,6 +351,7 @@ namespace SOM.NET.Batch
               {
                   sharedData.net.neurons[i][j].voronoiVectors.Clear();
                   sharedData.net.neurons[i][j].voronoiActivations.Clear();
+                  sharedData.net.neurons[i][j].voronoiLabels.Clear();
               }
       }
       public void actualizaRed(int t)
