@@ -26,7 +26,7 @@ namespace LabSOM2D.Controls
 		private System.Windows.Forms.ToolStripMenuItem maxGrayToolStripMenuItem;
 		private System.Windows.Forms.ToolStripTextBox maxGrayToolStripTextBox;
 		private System.Windows.Forms.ToolStripMenuItem yellowToRedToolStripMenuItem;
-		private SOM.NET.Net net;
+		protected SOM.NET.Net net;
 		private bool maximaComponet;
 		private int lastFrom = 1;
 		private int lastTo = 2;
@@ -302,7 +302,7 @@ namespace LabSOM2D.Controls
 		/// Clears first, because both draw methods skip work while maps remain. The maximaComponet
 		/// flag, set once by drawMaximaComponents, decides which values are redrawn.
 		/// </summary>
-		public void updateDrawing()
+		public virtual void updateDrawing()
 		{
 			clearCrossThreadComponents();
 			
