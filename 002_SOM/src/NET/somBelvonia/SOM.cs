@@ -87,18 +87,17 @@ namespace SOM.NET.somBelvonia
 		}
 
 		/// <summary>
-		/// The winner's row (ganadora/columnas) is used as the row into distanciasReticula, and l
-		/// runs over the neurons in row-major order.
+		/// The winner's row of distanciasReticula gives each neuron's grid distance to it; l runs
+		/// over the neurons in row-major order.
 		/// </summary>
 		void actualizaVectoresReferencia(int ganadora, int iteracion) {
 			double alfa;
 
 			int l=0;
-			int ganadoraR = ganadora/columnas;
 
 			for(int i=0; i<renglones; i++) {
 				for(int j=0; j<columnas; j++) {
-					int k = distanciasReticula[ganadoraR,l++];
+					int k = distanciasReticula[ganadora,l++];
 					alfa = vecindades[k,iteracion]; 
 					// Both helpers return new arrays, so the diferencias stored by the search stay
 					// unchanged.
