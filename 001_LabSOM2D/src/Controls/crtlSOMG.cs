@@ -1773,7 +1773,7 @@ namespace LabSOM2D.Controls
 
         private void trainWithRabbitMQ()
         {
-            var factory = new ConnectionFactory() { HostName = "203.0.113.10" };
+            var factory = new ConnectionFactory() { HostName = Settings.Default.RabbitMQHost };
 
             using (var connection = factory.CreateConnection())
             using (var channel = connection.CreateModel())
