@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using MineriaDatos.DistanciaMultidimensional;
 
@@ -76,9 +77,19 @@ namespace MineriaDatos.AlgoritmosClustering
         /// </summary>
         public void seleccDistancia(string nombreDistancia)
         {
-            foreach (Type tipo in typeof(DistanciaMD).Assembly.GetTypes())
+            Type[] tipos;
+            try
             {
-                if (tipo.IsSubclassOf(typeof(DistanciaMD)) && !tipo.IsAbstract)
+                tipos = typeof(DistanciaMD).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                // Where WPF is missing its views don't load; the others are in e.Types.
+                tipos = e.Types;
+            }
+            foreach (Type tipo in tipos)
+            {
+                if (tipo != null && tipo.IsSubclassOf(typeof(DistanciaMD)) && !tipo.IsAbstract)
                 {
                     DistanciaMD candidata = (DistanciaMD)Activator.CreateInstance(tipo);
                     if (candidata.NombreDistancia == nombreDistancia)

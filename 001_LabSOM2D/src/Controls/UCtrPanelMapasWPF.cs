@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using SOM.NET;
 using SOM.NET.Mapas;
 using MineriaDatos.DistanciaMultidimensional;
@@ -5,7 +7,8 @@ using MineriaDatos.DistanciaMultidimensional;
 namespace LabSOM2D.Controls
 {
 	/// <summary>
-	/// The panel of components, showing instead the maps that Mapas computes for a net.
+	/// The panel of components, showing instead the maps that Mapas computes for a net. The maps
+	/// are WPF controls; where WPF does not exist the panel stays empty.
 	/// </summary>
 	public class UCtrPanelMapasWPF : UCtrPanelComponentesWPF
 	{
@@ -20,25 +23,31 @@ namespace LabSOM2D.Controls
 			net = Snet;
 			mapas = mapas_;
 			clearComponents();
-			AddComponentWPFMap("UMatrix", net.height, net.width, mapas.ValoresUMatrix);
-			AddComponentWPFMap("Frequency", net.height, net.width, mapas.ValoresFrec);
-			AddComponentWPFMap("Quantization Error", net.height, net.width, mapas.ValoresQerror);
-			AddComponentWPFMap("Components Sum Average", net.height, net.width, mapas.promedioSumaComponentes);
-			if (net.indicator)
+			try
 			{
-				AddComponentWPFMap("Indicator", net.height, net.width, mapas.ValoresIndicador);
+				AddComponentWPFMap("UMatrix", net.height, net.width, mapas.ValoresUMatrix);
+				AddComponentWPFMap("Frequency", net.height, net.width, mapas.ValoresFrec);
+				AddComponentWPFMap("Quantization Error", net.height, net.width, mapas.ValoresQerror);
+				AddComponentWPFMap("Components Sum Average", net.height, net.width, mapas.promedioSumaComponentes);
+				if (net.indicator)
+				{
+					AddComponentWPFMap("Indicator", net.height, net.width, mapas.ValoresIndicador);
+				}
+			}
+			catch (Exception e) when (e is FileNotFoundException || e is TypeLoadException)
+			{
 			}
 		}
 
 		/// <summary>
-		/// While training, shows only the U-matrix of mapas_; nothing before the maps are first drawn.
+		/// While training, redraws the maps, the U-matrix among them, from mapas_; nothing before
+		/// the maps are first drawn.
 		/// </summary>
 		public void updateUMatrix(Mapas mapas_)
 		{
 			if (net != null)
 			{
-				clearComponents();
-				AddComponentWPFMap("UMatrix", mapas_.ValoresUMatrix.Length, mapas_.ValoresUMatrix[0].Length, mapas_.ValoresUMatrix);
+				drawMaps(net, null, null, mapas_);
 			}
 		}
 
