@@ -1023,6 +1023,7 @@ namespace LabSOM2D.Controls
                 sharedData.initNet(sharedData.X[0].Length, som1.Renglones(), som1.Columnas(), false);
 
                 sharedData.net.dataStruncture = dataStruncture;
+                sharedData.net.ComponentNames = sharedData.ComponentNames;
                 for (int i = 0; i < som1.Renglones(); i++)
                 {
                     for (int j = 0; j < sharedData.net.width; j++)
@@ -1768,12 +1769,15 @@ namespace LabSOM2D.Controls
         {
             // The queue reader runs on its own thread so the blocking loop does not freeze the UI.
             var trhead = new Thread(trainWithRabbitMQ);
+            // The reader never ends, so it and its connection (UseBackgroundThreadsForIO) must not
+            // keep the program alive after its window closes.
+            trhead.IsBackground = true;
             trhead.Start();
         }
 
         private void trainWithRabbitMQ()
         {
-            var factory = new ConnectionFactory() { HostName = Settings.Default.RabbitMQHost };
+            var factory = new ConnectionFactory() { HostName = Settings.Default.RabbitMQHost, UseBackgroundThreadsForIO = true };
 
             using (var connection = factory.CreateConnection())
             using (var channel = connection.CreateModel())
@@ -3249,6 +3253,7 @@ namespace LabSOM2D.Controls
             this.uCtrlClusteringMap.NombreMapa = "Mapa";
             this.uCtrlClusteringMap.Size = new System.Drawing.Size(1952, 4991);
             this.uCtrlClusteringMap.TabIndex = 1;
+            this.uCtrlClusteringMap.selectedNeuronEvent += new UCtrlMapa.SelectedNeuronEventHandler(this.uCtrlMapa_selectedNeuronEvent);
             // 
             // uCtrlClustering1
             // 
