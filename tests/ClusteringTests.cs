@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using Clustering;
 using ComponentesGraficosWPF.Labels;
 using LabSOM2D.Util;
@@ -46,15 +47,8 @@ namespace LabSOM2D.Tests
                 rows[i] = new double[] { i };
             var shuffled = new dataGenerator().revuelve(rows);
             Assert.Equal(rows.Length, shuffled.Length);
-            Assert.Equal(new HashSet(rows), new HashSet(shuffled));
+            Assert.Equal(rows, shuffled.OrderBy(r => r[0]));
             Assert.NotEqual(rows, shuffled);
-        }
-
-        private class HashSet : System.Collections.Generic.HashSet<double[]>
-        {
-            public HashSet(double[][] rows) : base(rows) { }
-            public override bool Equals(object obj) { return SetEquals((HashSet)obj); }
-            public override int GetHashCode() { return 0; }
         }
 
         [Fact]

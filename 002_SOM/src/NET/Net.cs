@@ -4,7 +4,7 @@ using MineriaDatos.DistanciaMultidimensional;
 namespace SOM.NET
 {
 	/// <summary>
-	/// Square grid of ns x ns neurons, each with ne weights; trains one sample at a time using the
+	/// Grid of height x width neurons (ns x ns for the square constructors), each with ne weights; trains one sample at a time using the
 	/// winner and a Gaussian neighbourhood over grid positions.
 	/// </summary>
 	[Serializable]
@@ -31,7 +31,7 @@ namespace SOM.NET
 		
 				
 		/// <summary>
-		/// All constructors build the same ns x ns grid and differ only in how Neuron initialises
+		/// The square constructors build the same ns x ns grid and differ only in how Neuron initialises
 		/// weights and which parameters object is kept.
 		/// </summary>
 		public Net(int numNE,int numNS,bool random,double size)
