@@ -4,8 +4,8 @@ using MineriaDatos.DistanciaMultidimensional;
 namespace SOM.NET
 {
 	/// <summary>
-	/// Grid of height x width neurons (ns x ns for the square constructors), each with ne weights; trains one sample at a time using the
-	/// winner and a Gaussian neighbourhood over grid positions.
+	/// Grid of height x width neurons (ns x ns for the square constructors), each with ne weights;
+	/// trains one sample at a time using the winner and a Gaussian neighbourhood over grid positions.
 	/// </summary>
 	[Serializable]
 	public class Net
