@@ -129,14 +129,15 @@ namespace MineriaDatos.AlgoritmosClustering
                 }
             }
             M = new double[n, n];
-            double[,] d = new double[n, n];
             for (int a = 0; a < n; a++)
             {
                 for (int b = a + 1; b < n; b++)
                 {
-                    M[a, b] = M[b, a] = d[a, b] = d[b, a] = distancia.Calcula(vectores[a], vectores[b]);
+                    M[a, b] = M[b, a] = distancia.Calcula(vectores[a], vectores[b]);
                 }
             }
+            // Distances between clusters, updated as they merge.
+            double[,] d = (double[,])M.Clone();
             int[] tamaño = new int[n];
             for (int a = 0; a < n; a++)
             {
