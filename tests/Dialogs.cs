@@ -82,7 +82,7 @@ namespace LabSOM2D.Tests
 
         internal static void Click(object owner, string name)
         {
-            var item = owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            var item = Field<object>(owner, name);
             if (item is ToolStripItem)
                 ((ToolStripItem)item).PerformClick();
             else

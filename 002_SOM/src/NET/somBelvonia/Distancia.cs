@@ -1,4 +1,5 @@
 using System;
+using MineriaDatos.DistanciaMultidimensional;
 
 namespace SOM.NET.somBelvonia
 {
@@ -26,7 +27,7 @@ namespace SOM.NET.somBelvonia
 
         public static double Euclideana(double[] a, double[] b)
         {
-            return Minkowski(a, b, 2);
+            return Euclidiana.Instancia.Calcula(a, b);
         }
 
         public static double Manhattan(double[] a, double[] b)
