@@ -1769,8 +1769,8 @@ namespace LabSOM2D.Controls
         {
             // The queue reader runs on its own thread so the blocking loop does not freeze the UI.
             var trhead = new Thread(trainWithRabbitMQ);
-            // The reader never ends, so it and its connection (UseBackgroundThreadsForIO) must not
-            // keep the program alive after its window closes.
+            // The reader runs until the program exits, so it and its connection
+            // (UseBackgroundThreadsForIO) must not keep the program alive after its window closes.
             trhead.IsBackground = true;
             trhead.Start();
         }
@@ -1789,9 +1789,11 @@ namespace LabSOM2D.Controls
                 channel.BasicConsume("SOMQ", true, consumer);
                 while (true)
                 {
-                    // Dequeue blocks until a message arrives. The loop has no exit, so the
-                    // connection and channel stay open for as long as the thread runs.
-                    var ea = (BasicDeliverEventArgs)consumer.Queue.Dequeue();
+                    // Dequeue blocks until a message arrives. The connection and channel stay open
+                    // until the program exits; then the queue closes and the reader ends.
+                    BasicDeliverEventArgs ea;
+                    try { ea = (BasicDeliverEventArgs)consumer.Queue.Dequeue(); }
+                    catch (EndOfStreamException) { return; }
                     var body = ea.Body;
                     var message = Encoding.UTF8.GetString(body);
                     lbReceivedFromRabbitMQ.Text = message + "  " + i;
