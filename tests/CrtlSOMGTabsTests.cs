@@ -156,6 +156,21 @@ namespace LabSOM2D.Tests
         }
 
         [Fact]
+        public void RedrawWhileTrainingDrawsTheMapsOfTheNetBeingTrained()
+        {
+            Trained();
+            SelectTab("Maps");
+            var maps = Dialogs.Field<UCtrPanelMapasWPF>(crtl, "uCtrPanelMapasWPF");
+            Assert.Same(crtl.getNet(), Dialogs.Field<SOM.NET.Net>(maps, "net"));
+            Dialogs.Field<ToolStripTextBox>(crtl, "toolStripTextBoxWidth").Text = "4";
+            Dialogs.Click(crtl, "toolStripButtonInit");
+            Dialogs.Field<ToolStripMenuItem>(crtl, "reDrawWhileTrainingToolStripMenuItem").Checked = true;
+            typeof(crtlSOMG).GetMethod("backgroundWorker1_ProgressChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(crtl, new object[] { null, new System.ComponentModel.ProgressChangedEventArgs(50, "1") });
+            Assert.Same(crtl.getNet(), Dialogs.Field<SOM.NET.Net>(maps, "net"));
+        }
+
+        [Fact]
         public void LabSOMImportBecomesTheDataTransposedOrNot()
         {
             var importer = Dialogs.Field<UCtrlTextDataImporter>(crtl, "uCtrlTextDataImporter1");

@@ -40,14 +40,14 @@ namespace LabSOM2D.Controls
 		}
 
 		/// <summary>
-		/// While training, redraws the maps, the U-matrix among them, from mapas_; nothing before
-		/// the maps are first drawn.
+		/// While training, redraws the maps, the U-matrix among them, of the net mapas_ was
+		/// computed from; nothing before the maps are first drawn.
 		/// </summary>
 		public void updateUMatrix(Mapas mapas_)
 		{
 			if (net != null)
 			{
-				drawMaps(net, null, null, mapas_);
+				drawMaps(mapas_.Net, null, null, mapas_);
 			}
 		}
 

@@ -64,6 +64,10 @@ namespace SOM.NET.Mapas
                 return new Mapas(net_, distancia_);
             }
         }
+        public Net Net
+        {
+            get { return net; }
+        }
         public double[][] ValoresIndicador
         {
             get { return valoresIndicador; }
