@@ -67,6 +67,10 @@ namespace LabSOM2D.Tests
             shared.initNet(2, 4, 3, true, 0);
             Assert.Equal(3, shared.net.height);
             Assert.Equal(4, shared.net.width);
+            // Every position draws its start from a seed of its own, row and column 0 included.
+            var start = Cells(shared.net).Select(n => n.w[0] + "," + n.w[1]).ToArray();
+            Assert.NotEqual(start[1], start[2]);
+            Assert.NotEqual(start[4], start[8]);
             // The schedule's switch comes after 20 of the 60 steps instead of 1000.
             shared.net.somParameters.alfaTimeToChange = shared.net.somParameters.sigmaTimeToChange = 20;
             shared.net.somParameters.MaxIter = 60;
@@ -124,6 +128,20 @@ namespace LabSOM2D.Tests
             batchTrainer.preparTraning(31, true, 0);
             batchTrainer.trainShowingProgessivelyComponents();
             Assert.Equal(10, Cells(batch.net).Sum(n => n.voronoiLabels.Count));
+
+            // With k-means refinement the final cells are those of the refined weights: every row
+            // sits with its nearest neuron.
+            var line = new SharedData { X = Enumerable.Range(1, 20).Select(i => new[] { i, (double)i }).ToArray() };
+            line.X_names = line.X.Select(x => "R" + x[0]).ToArray();
+            line.initNet(2, 3, 1, false, 1);
+            for (int j = 0; j < 3; j++)
+                line.net.neurons[0][j].w = new[] { j + 1.0, j + 1.0 };
+            var kMeans = new BatchSOMTrainer { sharedData = line, doKmeans = true, doKameasIter = 1 };
+            kMeans.preparTraning(7, true, 0);
+            kMeans.trainShowingProgessivelyComponents(Worker(), new DoWorkEventArgs(null));
+            foreach (var n in Cells(line.net))
+                foreach (double[] x in n.voronoiVectors)
+                    Assert.Same(n, Cells(line.net).OrderBy(m => Euclidiana.Instancia.Calcula(x, m.w)).First());
         }
 
         [Fact]
@@ -145,6 +163,15 @@ namespace LabSOM2D.Tests
             Assert.Equal(cells.Max(c => c.qError), shared.net.maxQE);
             Assert.True(shared.net.maxQE > 0);
             Assert.Equal(1.0, mapas.ValoresQerror.SelectMany(r => r).Max());
+
+            // The stand-alone U-matrix takes the same hexagonal neighbours as Mapas, in row 0 and
+            // in the first column of odd rows too.
+            var alone = UMatrix.Instance(shared.net, Euclidiana.Instancia).calculateUMatrix();
+            for (int i = 0; i < 3; i++)
+                for (int j = 0; j < 3; j++)
+                    Assert.Equal(mapas.ValoresUMatrix[i][j], alone[i][j], 10);
+            // The square-grid average of a corner takes its three neighbours.
+            Assert.Equal((n[0][0].getDistancia(n[0][1]) + n[0][0].getDistancia(n[1][0]) + n[0][0].getDistancia(n[1][1])) / 3, shared.net.getPromU(0, 0), 10);
         }
 
         [Fact]

@@ -73,5 +73,25 @@ namespace LabSOM2D.Tests
                 Assert.True(Euclidiana.Instancia.Calcula(winner, new[] { centre, centre }) < 2.5, tipoSOM + ": " + string.Join(" ", vectores.Select(v => "(" + v[0].ToString("0.0") + "," + v[1].ToString("0.0") + ")")));
             }
         }
+
+        [Fact]
+        public void EachLabelEndsInTheCellOfItsWinner()
+        {
+            // The last pass has no neighbourhood left and moves no weight, so the winners it
+            // records are those of the final weights. The grid has 3 columns and 2 rows, the data
+            // six groups of two rows.
+            var x = Enumerable.Range(0, 12).Select(i => new[] { i / 2 % 3 * 10 + i % 2, i / 6 * 10.0 }).ToArray();
+            var names = x.Select((v, i) => "P" + i).ToArray();
+            var som = new global::SOM.NET.somBelvonia.SOM(new System.Collections.ArrayList(), new System.Collections.ArrayList(names), 3, 2, "Euclideana", "Gaussiana", 10);
+            som.calcula(x);
+            som.entrena();
+            som.finalizaEtiquetado();
+            var cells = Enumerable.Range(0, 6).Select(k => new { r = k / 3, c = k % 3 }).ToArray();
+            for (int i = 0; i < x.Length; i++)
+            {
+                var winner = cells.OrderBy(k => Euclidiana.Instancia.Calcula(x[i], som._neuronasSalida_[k.r, k.c])).First();
+                Assert.Contains(names[i], som._etiquetasSalida_[winner.r, winner.c].Cast<string>());
+            }
+        }
     }
 }

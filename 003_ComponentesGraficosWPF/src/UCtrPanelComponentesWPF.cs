@@ -180,11 +180,11 @@ namespace ComponentesGraficosWPF {
         }
 
         private void saveMap(string fileName, int i) {
-            // The map index goes before the extension. Example: "Comp.png" gives "Comp0.png",
-            // "Comp1.png", and so on. Any other number of dots, including none or dots in folder
-            // names, keeps only the text before the first dot and adds the index plus ".png".
-            string[] nombreCompleto = fileName.Split('.');
-            if (nombreCompleto.Length == 2) {
+            // The map index goes before the file name's extension. Example: "Comp.png" gives
+            // "Comp0.png", "Comp1.png", and so on. A name without an extension gets the index plus
+            // ".png"; dots in folder names are kept.
+            string[] nombreCompleto = { System.IO.Path.ChangeExtension(fileName, null), System.IO.Path.GetExtension(fileName).TrimStart('.') };
+            if (nombreCompleto[1] != "") {
                 UCtrlMapaComponenteH aux = ((UCtrlMapaComponenteH)(flowLayoutPanel.Controls[i]));
                 aux.ExportToPng(nombreCompleto[0] + i + "." + nombreCompleto[1]);
             }

@@ -136,10 +136,10 @@ namespace ComponentesGraficosWPF
             }
             set
             {
-                // The current matrix must already exist. Only the outer length and the length of
-                // row 0 are compared. The grid is not redrawn, so new colors appear only on the
-                // next dibujaMalla call.
-                if (this.coloresHexagonos.Length == value.Length &&
+                // With no current matrix the colors are stored; otherwise only the outer length and
+                // the length of row 0 are compared. The grid is not redrawn, so new colors appear
+                // only on the next dibujaMalla call.
+                if (this.coloresHexagonos == null || this.coloresHexagonos.Length == value.Length &&
                     this.coloresHexagonos[0].Length == value[0].Length)
                 {
                     this.coloresHexagonos = value;
@@ -726,15 +726,15 @@ namespace ComponentesGraficosWPF
         }
 
         /// <summary>
-        /// This always restores the gray 0.5 border. In non-StrokeFilled mode that differs from the
-        /// colored border fillPolygon set.
+        /// Restores the border fillPolygon set: the gray 0.5 border in StrokeFilled mode, the
+        /// hexagon's own color otherwise.
         /// </summary>
         private void regresaColorHexagono(Polygon poligonoTemp)
         {
             SolidColorBrush colorDeBorde = new SolidColorBrush();
             colorDeBorde.Color = Color.FromRgb(220, 220, 220);
-            poligonoTemp.Stroke = colorDeBorde;
-            poligonoTemp.StrokeThickness = 0.5;
+            poligonoTemp.Stroke = strokeFilled ? colorDeBorde : poligonoTemp.Fill;
+            poligonoTemp.StrokeThickness = strokeFilled ? 0.5 : 1;
         }
 
         private void dibujaHexagonosSeleccionados()

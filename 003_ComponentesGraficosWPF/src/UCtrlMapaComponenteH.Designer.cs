@@ -128,6 +128,7 @@ namespace ComponentesGraficosWPF
             // 
             // drawYearsToolStripMenuItem
             // 
+            this.drawYearsToolStripMenuItem.CheckOnClick = true;
             this.drawYearsToolStripMenuItem.Name = "drawYearsToolStripMenuItem";
             this.drawYearsToolStripMenuItem.Size = new System.Drawing.Size(196, 26);
             this.drawYearsToolStripMenuItem.Text = "Draw Years";
@@ -181,6 +182,7 @@ namespace ComponentesGraficosWPF
             this.elementHost1.TabIndex = 2;
             this.elementHost1.Text = "elementHost1";
             this.elementHost1.Child = this.uCtrlMallaHexagonal1;
+            this.uCtrlMallaHexagonal1.selectedNeuronEvent += new ComponentesGraficosWPF.UCtrlMallaHexagonal.SelectedNeuronEventHandler(this.uCtrlMallaHexagonal_selectedNeuronEvent);
             // 
             // elementHost2
             // 

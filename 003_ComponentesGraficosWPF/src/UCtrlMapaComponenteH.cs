@@ -168,8 +168,9 @@ namespace ComponentesGraficosWPF
                     {
 
                         // Values from medio upwards keep R at 255 and lower G, so medio is yellow
-                        // and the maximum reaches G=0.
-                        double amarilloRojo = 255 * (valoresColores[i][j] - medio) / r2;
+                        // and the maximum reaches G=0. When all values are equal every cell is
+                        // medio, yellow.
+                        double amarilloRojo = r2 == 0 ? 0 : 255 * (valoresColores[i][j] - medio) / r2;
                         color.R = (byte)(255);
                         color.G = (byte)(255 - amarilloRojo);
                         color.B = (byte)(0);
@@ -199,6 +200,7 @@ namespace ComponentesGraficosWPF
         public void dibujaMallaAmarilloRojo(int height, int width, double[][] valoresColores)
         {
             buscaValorresMaximoYMinimo(valoresColores);
+            valorMedio = (valorMaximo + valorMinimo) / 2;
             colores = new System.Windows.Media.Color[valoresColores.Length][];
             double r = (valorMaximo - valorMinimo);
             // The legend is switched to the fixed red-yellow gradient and does not use the colours
@@ -212,7 +214,7 @@ namespace ComponentesGraficosWPF
                 {
                     var color = new System.Windows.Media.Color();
 
-                    double amarilloRojo = 254 * (valoresColores[i][j] - valorMinimo) / r;
+                    double amarilloRojo = r == 0 ? 0 : 254 * (valoresColores[i][j] - valorMinimo) / r;
                     color.R = (byte)(254);
                     color.G = (byte)(254 - amarilloRojo);
                     color.B = (byte)(0);
@@ -235,6 +237,7 @@ namespace ComponentesGraficosWPF
             if (minGray > 0 && maxGray < 255)
             {
                 buscaValorresMaximoYMinimo(valoresColores);
+                valorMedio = (valorMaximo + valorMinimo) / 2;
                 double r = (valorMaximo - valorMinimo);
                 double limRange = maxGray - minGray;
                 colores = new System.Windows.Media.Color[valoresColores.Length][];
@@ -247,7 +250,7 @@ namespace ComponentesGraficosWPF
                         // Tone grows with the value and is subtracted from 254, so higher values
                         // are darker. Example: min 0, max 10, minGray 50, maxGray 200 gives value
                         // 0 the shade 204 and value 10 the shade 54.
-                        double tone = minGray + (Math.Abs(valoresColores[i][j] - valorMinimo) / r) * limRange;
+                        double tone = minGray + (r == 0 ? 0 : Math.Abs(valoresColores[i][j] - valorMinimo) / r) * limRange;
                         color.R = (byte)(254 - tone);
                         color.G = (byte)(254 - tone);
                         color.B = (byte)(254 - tone);
@@ -334,7 +337,7 @@ namespace ComponentesGraficosWPF
 
         private void drawYearsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            uCtrlMallaHexagonal1.DrawYearsLabels = drawLabelsToolStripMenuItem.Checked;
+            uCtrlMallaHexagonal1.DrawYearsLabels = drawYearsToolStripMenuItem.Checked;
         }
 
     }

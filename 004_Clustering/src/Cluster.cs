@@ -93,9 +93,8 @@ namespace Clustering
         }
 
         /// <summary>
-        /// Sums the pairwise distances over each unordered pair once. With N members that is
-        /// N(N-1)/2 pairs; the sum is then multiplied by 2(N-1)/N. For one member the result is
-        /// zero; for none it is NaN.
+        /// Mean distance over each unordered pair: with N members the sum over the N(N-1)/2 pairs
+        /// is divided by N(N-1)/2. It needs at least two members.
         /// </summary>
         public double Delta(DistanciaMD distancia)
         {
@@ -110,7 +109,7 @@ namespace Clustering
                 }
             }
 
-            return (2 / (double)N) * (N - 1) * result;
+            return (2 / ((double)N * (N - 1))) * result;
         }
 
         /// <summary>

@@ -93,8 +93,8 @@ namespace Clustering
         }
 
         /// <summary>
-        /// Like clusteringEvalAllData but compares group means. The centre distances are not reset
-        /// between outer groups, so each group's value includes every earlier group's scaled total.
+        /// Like clusteringEvalAllData but compares group means: each group's value is the scaled sum
+        /// of the distances from its mean to the means of the later groups.
         /// </summary>
         public double clusteringEvalBasedOnMean(DistanciaMD distancia)
         {
@@ -118,6 +118,7 @@ namespace Clustering
                         }
                     }
 
+                    dist = 0;
                     for (int j = i + 1; j < this.Count; j++)
                     {
                         dist += distancia.Calcula(this[i].ClusterMean, this[j].ClusterMean);

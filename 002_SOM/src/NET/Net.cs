@@ -441,15 +441,23 @@ namespace SOM.NET
                 if (i - 1 > -1)
                 {
                     total += neurons[i][j].getDistancia(neurons[i - 1][j - 1]);
-                    total += neurons[i][j].getDistancia(neurons[i - 1][j]);
-                    nv += 2;
+                    nv++;
                 }
                 if (i + 1 < neurons.Length)
                 {
                     total += neurons[i][j].getDistancia(neurons[i + 1][j - 1]);
-                    total += neurons[i][j].getDistancia(neurons[i + 1][j]);
-                    nv += 2;
+                    nv++;
                 }
+            }
+            if (i - 1 > -1)
+            {
+                total += neurons[i][j].getDistancia(neurons[i - 1][j]);
+                nv++;
+            }
+            if (i + 1 < neurons.Length)
+            {
+                total += neurons[i][j].getDistancia(neurons[i + 1][j]);
+                nv++;
             }
             if (j + 1 < neurons[0].Length)
             {

@@ -68,9 +68,9 @@ namespace SOM.NET
 			
 			if(random)
 			{
-				// The seed is the product of the grid coordinates, so every neuron in row or
-				// column 0 gets the same seed and the same starting weights.
-				initializeW2(i_*j_*k_);
+				// Each grid position (coordinates below 1024) has a seed of its own; a product of
+				// the coordinates would give every neuron of row or column 0 the same weights.
+				initializeW2((i_*1024+j_)*1024+k_);
 			}
 			else 
 			{
@@ -91,7 +91,7 @@ namespace SOM.NET
 			
 			if(random)
 			{
-				initializeW2(i_*j_*k_,size);
+				initializeW2((i_*1024+j_)*1024+k_,size);
 			}
 			else 
 			{
@@ -130,7 +130,7 @@ namespace SOM.NET
 			ja=j_;
 			if(random)
 			{
-				initializeW2(i_*j_,size);
+				initializeW2(i_*1024+j_,size);
 			}
 			else 
 			{
@@ -151,7 +151,7 @@ namespace SOM.NET
 			
 			if(random)
 			{
-				initializeW2(i_*j_);
+				initializeW2(i_*1024+j_);
 			}
 			else 
 			{
@@ -342,7 +342,7 @@ namespace SOM.NET
 		public void initializeW2(int seed, double size)
 		{
 			System.Threading.Thread.Sleep(10);
-			Random rnd=new Random();
+			Random rnd=new Random(seed);
 			
 			if(w.Length==2)
 			{

@@ -215,9 +215,12 @@ namespace SOM.NET
 					for(int j=0; j<=maxdistEnArreglo; j++) {
 						for(int i=1; i<=iteraciones; i++) {
 							// The Gaussian width shrinks linearly from radioVecindad to 0 over the
-							// passes, so on the last pass every distance above 0 gives 0, and
-							// distance 0 gives 0/0 = NaN.
+							// passes, so on the last pass every distance above 0 gives 0; distance 0
+							// gives 0/0, which takes the Gaussian's value there, 1.
 							expResultado = Math.Exp(-Math.Pow(j,2) / (2*Math.Pow(-(radioVecindad)*((i-1D)/(iteraciones-1D))+(radioVecindad),2)));
+							if(double.IsNaN(expResultado)) {
+								expResultado = 1;
+							}
 							// The learning rate falls linearly from 0.9 on the first pass to 0 on
 							// the last; with 10 passes, pass 1 gives 0.9 and pass 10 gives 0.
 							alfa = 0.9 *((iteraciones-i)/(iteraciones-1D));
@@ -229,6 +232,9 @@ namespace SOM.NET
 					for(int j=0; j<=maxdistEnArreglo; j++) { 
 						for(int i=1; i<=iteraciones; i++) {
 							expResultado = Math.Exp(-Math.Pow(j,2) / (2*Math.Pow(-(radioVecindad)*((i-1D)/(iteraciones-1D))+(radioVecindad) ,2)));
+							if(double.IsNaN(expResultado)) {
+								expResultado = 1;
+							}
 							// The learning rate follows a decaying sigmoid centred at 87.5% of the
 							// passes; with 8 passes it is 0.45 at pass 7.
 							alfa = 0.9*(1-((1/(1+Math.Exp(-1*i+(iteraciones*0.875))))));
@@ -321,8 +327,6 @@ namespace SOM.NET
 			for(int i=0; i<renglones; i++) {
 				for(int j=0; j<columnas; j++) {
 					temp = distanciaCanberra(dato, neuronas[i,j]);
-					// restaVectores overwrites dato in place, so on later cells the data vector
-					// has already been reduced by earlier neurons.
 					diferencias[i,j] = restaVectores(dato,neuronas[i,j]); //Se guarda la diferencia entre las dos neuronas antes de actualizar 
 					if(temp < minimo) {
 						minimo = temp;
@@ -458,14 +462,12 @@ namespace SOM.NET
 		void actualizaVectoresReferencia(int ganadora, int iteracion) { 
 			double alfa; 
 			int l = 0;
-			// The winner's column is used as the row into distanciasReticula.
-			int ganadoraR = ganadora%columnas;
 
 			for(int i=0; i<renglones; i++) {
 				for(int j=0; j<columnas; j++) {
 					// l follows the row-major index of neuron (i,j), so it matches the numbering
-					// used in distanciasReticula.
-					alfa = vecindades[distanciasReticula[ganadoraR,l++], iteracion]; 
+					// used in distanciasReticula; the winner's row gives the distances to it.
+					alfa = vecindades[distanciasReticula[ganadora,l++], iteracion]; 
 					neuronas[i,j] = sumaVectores(neuronas[i,j],porEscalar(alfa, diferencias[i,j]));
 				}
 			}
@@ -491,9 +493,9 @@ namespace SOM.NET
 			temp = 0;
 			
 			for(int i=0; i<n; i++) {
-				// A component that is 0 in both vectors gives 0/0 = NaN, and a NaN distance never
-				// passes the "<" test in the search.
-				temp = temp + (Math.Abs(X[i]-Y[i])/(Math.Abs(X[i])+Math.Abs(Y[i])));
+				// A component that is 0 in both vectors adds nothing.
+				if(Math.Abs(X[i])+Math.Abs(Y[i]) != 0)
+					temp = temp + (Math.Abs(X[i]-Y[i])/(Math.Abs(X[i])+Math.Abs(Y[i])));
 			}
 			
 			return temp;  
@@ -586,14 +588,18 @@ namespace SOM.NET
 			return X;   
 		} 
 		
+		/// <summary>
+		/// Returns a new array, so the data vector and every stored difference stay apart.
+		/// </summary>
 		double[] restaVectores(double[] X, double[] Y) {   
 			int n = X.Length;
+			double[] resultado = new double[n];
 
 			for(int i=0; i<n; i++) {
-				X[i] = X[i]-Y[i];
+				resultado[i] = X[i]-Y[i];
 			}
 			
-		return X;   
+		return resultado;   
 		} 
 		
 		double[] porEscalar(double escalar, double[] X) {   

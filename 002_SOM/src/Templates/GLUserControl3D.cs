@@ -115,10 +115,14 @@ namespace SOM.Templates
 			// for a 504x488 control that is 737,856 bytes.
 			byte[] imageData = new byte[Width*Height*3];
 			// Reads the front buffer, so the picture is whatever was last swapped onto the screen,
-			// not a frame still being drawn.
+			// not a frame still being drawn. Rows are packed without padding, as the buffer is
+			// sized.
 			OpenGL.glReadBuffer(OpenGL.GL_FRONT);
+			OpenGL.glPixelStorei(OpenGL.GL_PACK_ALIGNMENT, 1);
 			GL.glReadPixels(0,0,Width,Height,OpenGL.GL_RGB,OpenGL.GL_UNSIGNED_BYTE,imageData);
-			Bitmap bmp = new Bitmap(Width, Height,CreateGraphics());
+			Graphics graphics = CreateGraphics();
+			Bitmap bmp = new Bitmap(Width, Height,graphics);
+			graphics.Dispose();
 			// OpenGL returns rows bottom-up; together with the flip after the loop this decides
 			// which way up the saved image ends up.
 			for (int y = Height-1; y >= 0; --y)
@@ -134,7 +138,8 @@ namespace SOM.Templates
 			bmp.RotateFlip(RotateFlipType.Rotate180FlipX);
 			// Files are named image0.jpg, image1.jpg and so on in the working directory, and an
 			// existing file of the same name is overwritten.
-			bmp.Save("image"+images+".jpg");
+			bmp.Save("image"+images+".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+			bmp.Dispose();
 			images++;
 		}
 		public void saveImage(string fileName)
@@ -143,8 +148,11 @@ namespace SOM.Templates
 
 			byte[] imageData = new byte[Width*Height*3];
 			OpenGL.glReadBuffer(OpenGL.GL_FRONT);
+			OpenGL.glPixelStorei(OpenGL.GL_PACK_ALIGNMENT, 1);
 			GL.glReadPixels(0,0,Width,Height,OpenGL.GL_RGB,OpenGL.GL_UNSIGNED_BYTE,imageData);
-			Bitmap bmp = new Bitmap(Width, Height,CreateGraphics());
+			Graphics graphics = CreateGraphics();
+			Bitmap bmp = new Bitmap(Width, Height,graphics);
+			graphics.Dispose();
 			// Unlike the numbered overload, rows are copied top to bottom here; only the final
 			// flip puts them upright.
 			for (int y = 0; y < Height; ++y)
@@ -157,13 +165,13 @@ namespace SOM.Templates
 			}
 			bmp.RotateFlip(RotateFlipType.Rotate180FlipX);
 			bmp.Save(fileName);
+			bmp.Dispose();
 		}
 		public uint Initlista()
 		{
-			// Asks for numListas+1 consecutive display-list names and returns the first; the list
-			// stays open until endLista is called, so every GL call made in between is recorded
-			// into it.
-			uint oldLista =OpenGL.glGenLists(numListas+1);
+			// Asks for one display-list name, which delLista frees; the list stays open until
+			// endLista is called, so every GL call made in between is recorded into it.
+			uint oldLista =OpenGL.glGenLists(1);
 			OpenGL.glNewList(oldLista,OpenGL.GL_COMPILE);	//take all commands and add them to the list 
 			return oldLista;
 		}
@@ -388,9 +396,9 @@ namespace SOM.Templates
 			base.OnSizeChanged(e);
 			
 			Size ts =this.Size;
-	
-			// If the control is resized to zero height this division gives infinity, which is then
-			// handed to gluPerspective.
+			// A control resized to zero height is taken as one pixel high, so the ratio stays finite.
+			if (ts.Height == 0)
+				ts.Height = 1;
 			double aspectRatio = (double) ts.Width/(double) ts.Height ;
 			OpenGL.glMatrixMode(OpenGL.GL_PROJECTION);		// Select The Projection Prespective
 			OpenGL.glLoadIdentity();						// Reset The Projection Matrix

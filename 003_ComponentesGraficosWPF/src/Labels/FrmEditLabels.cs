@@ -53,6 +53,7 @@ namespace ComponentesGraficosWPF.Labels
             // set keeps its old name here.
             FrmFontSelection frm = new FrmFontSelection(mapedLabels[listBoxLabelSets.SelectedIndex]);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         #region Windows Form Designer generated code

@@ -120,7 +120,6 @@ namespace SOM.NET.Batch
               }
           }
 
-          stepAllSamplesLastTime((int)sharedData.net.iter - 1);
           if (doKmeans)
           {
               for (int i = 0; i < doKameasIter; i++)
@@ -134,6 +133,9 @@ namespace SOM.NET.Batch
                   }
               }
           }
+          // As in train, the labelling pass follows the k-means refinement, so the cells match
+          // the final weights used by the evaluation below.
+          stepAllSamplesLastTime((int)sharedData.net.iter - 1);
           somEval.calculateIndividualsErrors(sharedData.net);
           t_step = 0;
           i_step = 0;
@@ -162,7 +164,6 @@ namespace SOM.NET.Batch
 
           }
 
-          stepAllSamplesLastTime((int)sharedData.net.iter - 1);
           if (doKmeans)
           {
               for (int i = 0; i < doKameasIter; i++)
@@ -170,6 +171,7 @@ namespace SOM.NET.Batch
                   stepAllSamplesAsKMeans();
               }
           }
+          stepAllSamplesLastTime((int)sharedData.net.iter - 1);
           somEval.calculateIndividualsErrors(sharedData.net);
           t_step = 0;
           i_step = 0;
@@ -503,17 +505,19 @@ namespace SOM.NET.Batch
       }
       public void addToWinnerForParallel(double[] x, int indiceDato, DistanciaMD distancia)
       {
-          // A distance instance owned by the calling thread is used for every comparison.
+          // A distance instance owned by the calling thread is used for every comparison, and
+          // the activation is kept here: the neuron's own field is shared by the threads.
           double min = sharedData.net.neurons[0][0].getActiva(x, distancia);
           BatchNeuron win = (BatchNeuron)sharedData.net.neurons[0][0];
           for (int i = 0; i < sharedData.net.height; i++)
           {
               for (int j = 0; j < sharedData.net.width; j++)
               {
-                  if (sharedData.net.neurons[i][j].getActiva(x, distancia) < min)
+                  double activa = sharedData.net.neurons[i][j].getActiva(x, distancia);
+                  if (activa < min)
                   {
                       win = (BatchNeuron)sharedData.net.neurons[i][j];
-                      min = sharedData.net.neurons[i][j].activacion;
+                      min = activa;
                   }
               }
           }

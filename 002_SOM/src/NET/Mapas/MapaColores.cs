@@ -37,9 +37,10 @@ namespace SOM.NET.Mapas
             {
                 //valores de las componentes de las neuronas
                 double[][] coloresMapaActual = new double[net.neurons.Length][];
-                // If every neuron has the same value for a component, the divisor is 0 and that
-                // plane becomes NaN.
+                // If every neuron has the same value for a component, its plane is 0 throughout.
                 double divisor = valoresMaximosComp[i] - valoresMinimosComp[i];
+                if (divisor == 0)
+                    divisor = 1;
                 for (int j = 0; j < net.neurons.Length; j++)
                 {
                     coloresMapaActual[j] = new double[net.neurons[j].Length];

@@ -65,19 +65,17 @@ namespace SOM.NET.Mapas
                 {
                     UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i - 1][j].w);
                     contUMatrix++;
-                    // These neighbour rules differ from the ones in Mapas, so the two classes can
-                    // give different values for the same cell.
-                    if (i + 1 < net.height && j - 1 >= 0)
-                    {
-                        UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i + 1][j - 1].w);
-                        contUMatrix++;
-                    }
-                    // i - i is always 0, so only the j test matters.
-                    if (j - 1 >= 0 && i - i >= 0)
-                    {
-                        UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i - 1][j - 1].w);
-                        contUMatrix++;
-                    }
+                }
+                // The same neighbours as in Mapas: both diagonals on the left.
+                if (i + 1 < net.height && j - 1 >= 0)
+                {
+                    UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i + 1][j - 1].w);
+                    contUMatrix++;
+                }
+                if (j - 1 >= 0 && i - 1 >= 0)
+                {
+                    UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i - 1][j - 1].w);
+                    contUMatrix++;
                 }
                 if (j - 1 >= 0)
                 {
@@ -124,13 +122,11 @@ namespace SOM.NET.Mapas
                         UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i + 1][j + 1].w);
                         contUMatrix++;
                     }
-                    // Reads row i - 1 without testing i - 1 >= 0, so this path depends on odd rows
-                    // having a row above them.
-                    if (j - 1 >= 0 && j + 1 < net.width)
-                    {
-                        UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i - 1][j + 1].w);
-                        contUMatrix++;
-                    }
+                }
+                if (i - 1 >= 0 && j + 1 < net.width)
+                {
+                    UValor += distancia.Calcula(net.neurons[i][j].w, net.neurons[i - 1][j + 1].w);
+                    contUMatrix++;
                 }
             }
             // Divides by the number of neighbours actually found; edge cells average over fewer.

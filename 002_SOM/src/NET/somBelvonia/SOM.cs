@@ -135,7 +135,7 @@ namespace SOM.NET.somBelvonia
 
 		/// <summary>
 		/// Rebuilds the per-cell label lists; each id is split into a column by %columnas and a row
-		/// by %renglones.
+		/// by /columnas.
 		/// </summary>
 		public void finalizaEtiquetado() {
 			int renglon, columna;
@@ -146,13 +146,12 @@ namespace SOM.NET.somBelvonia
 				}
 			}
 
-			// Every id is still -1 from inicializaEtiquetado, and in C# -1 % n is -1, so indexing
-			// etiquetasSalida throws unless ids are set to non-negative values first.
+			// entrena has replaced every -1 of inicializaEtiquetado with the input's winner.
 			for(int i=0; i<etiquetasId.Count; i++) {
 				columna = (int)etiquetasId[i];
 				columna = columna%columnas;
 				renglon = (int)etiquetasId[i]; 
-				renglon = renglon%renglones;
+				renglon = renglon/columnas;
 				etiquetasSalida[renglon,columna].Add(etiquetasEntrada[i]);
 			}
 		}
@@ -334,9 +333,9 @@ namespace SOM.NET.somBelvonia
 							if(expResultado.Equals(Double.NaN)) {
 								expResultado = 0.0;
 							}
-							// Linear decay from 0.9 to 0 needs iteraciones >= 2; with 1 pass, 0/0
-							// gives NaN.
-							alfa = 0.9 *((iteraciones-j)/(iteraciones-1D));
+							// Linear decay from 0.9 to 0; a single pass is both first and last, and
+							// gets 0.
+							alfa = 0.9 *((iteraciones-j)/Math.Max(iteraciones-1D, 1));
 							vecindades[i,j-1] = expResultado * alfa;
 						}
 					}
@@ -364,7 +363,8 @@ namespace SOM.NET.somBelvonia
 		} 
 
 		/// <summary>
-		/// An unknown metric name matches no case, so the weights stay as initialised.
+		/// An unknown metric name matches no case, so the weights stay as initialised. Each input's
+		/// winner is kept in etiquetasId for finalizaEtiquetado.
 		/// </summary>
 		public void entrena() { 
 			int nEntradas = entrada.Count;
@@ -376,6 +376,7 @@ namespace SOM.NET.somBelvonia
 						for(int j=0; j<nEntradas; j++) {
 							mejorNeurona = determinaBMUCanberra((double[])entrada[j]);
 							actualizaVectoresReferencia(mejorNeurona,i);
+							etiquetasId[j] = mejorNeurona;
 						}
 					}
 					break;
@@ -384,6 +385,7 @@ namespace SOM.NET.somBelvonia
 						for(int j=0; j<nEntradas; j++) {
 							mejorNeurona = determinaBMUEuclideana((double[])entrada[j]);
 							actualizaVectoresReferencia(mejorNeurona,i);
+							etiquetasId[j] = mejorNeurona;
 						}
 					}
 					break;
@@ -392,6 +394,7 @@ namespace SOM.NET.somBelvonia
 						for(int j=0; j<nEntradas; j++) {
 							mejorNeurona = determinaBMUManhattan((double[])entrada[j]); 
 							actualizaVectoresReferencia(mejorNeurona,i);
+							etiquetasId[j] = mejorNeurona;
 						}
 					} 
 					break;
@@ -400,6 +403,7 @@ namespace SOM.NET.somBelvonia
 						for(int j=0; j<nEntradas; j++) {
 							mejorNeurona = determinaBMUMinkowski((double[])entrada[j]);
 							actualizaVectoresReferencia(mejorNeurona,i);
+							etiquetasId[j] = mejorNeurona;
 						}
 					}
 					break;
@@ -408,6 +412,7 @@ namespace SOM.NET.somBelvonia
 						for(int j=0; j<nEntradas; j++) {
 							mejorNeurona = determinaBMUPearson((double[])entrada[j]);
 							actualizaVectoresReferencia(mejorNeurona,i);
+							etiquetasId[j] = mejorNeurona;
 						}
 					}
 					break;
@@ -416,6 +421,7 @@ namespace SOM.NET.somBelvonia
 						for(int j=0; j<nEntradas; j++) {
 							mejorNeurona = determinaBMUSeparacionAngular((double[])entrada[j]);
 							actualizaVectoresReferencia(mejorNeurona,i);
+							etiquetasId[j] = mejorNeurona;
 						}
 					}
 					break;
