@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using LabSOM2D.Controls;
 using LabSOM2D.Forms;
@@ -64,9 +66,12 @@ namespace LabSOM2D.Tests
                 channel.QueuePurge("SOMQ");
                 Dialogs.Click(crtl, "toolStripButton1");
                 var label = Dialogs.Field<ToolStripLabel>(crtl, "lbReceivedFromRabbitMQ");
+                var threads = new List<int>();
+                label.TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
                 channel.BasicPublish("", "SOMQ", null, Encoding.UTF8.GetBytes("first"));
                 channel.BasicPublish("", "SOMQ", null, Encoding.UTF8.GetBytes("second"));
                 Dialogs.WaitFor(() => label.Text == "second  1");
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
             }
         }
 
@@ -77,7 +82,7 @@ namespace LabSOM2D.Tests
             SelectTab("Net Data");
             var net = crtl.getNet();
             var weights = Dialogs.Field<DataGridView>(crtl, "dataGridViewW");
-            Assert.Equal("Neuron: 0, 0", weights.Columns[0].Name);
+            Assert.Equal("Neuron: 0, 0", weights.Columns[0].HeaderText);
             Assert.Equal(net.neurons[0][0].w, weights.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (double)r.Cells[0].Value));
             var data = Dialogs.Field<DataGridView>(crtl, "dataGridViewAsociatedFeatures");
             Assert.Equal(net.neurons[0][0].voronoiLabels.ToArray(), data.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value).ToArray());
@@ -130,6 +135,12 @@ namespace LabSOM2D.Tests
             Assert.Equal(6, evaluation.Length);
             // One cluster has no distance between clusters; of the others the two groups score best.
             Assert.Equal(1, Array.IndexOf(evaluation, evaluation.Skip(1).Max()));
+
+            // Evaluations kept for the old codebook are dropped when a new net reaches the tab.
+            typeof(crtlSOMG).GetField("clusteringsEvaluationAll", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(crtl, evaluation);
+            Trained();
+            SelectTab("Clustering");
+            Assert.Null(Dialogs.Field<double[]>(crtl, "clusteringsEvaluationAll"));
         }
 
         [Fact]
@@ -191,10 +202,12 @@ namespace LabSOM2D.Tests
             Assert.Equal(new[] { "Null" }, Dialogs.Closing(() => Dialogs.Click(crtl, "toolStripButtonMix")));
             Trained();
             var before = crtl.Data;
+            var names = crtl.SharedData.X_names;
             Dialogs.Click(crtl, "toolStripButtonMix");
             Assert.NotSame(before, crtl.Data);
             Assert.Equal(before.OrderBy(x => x[0] * 100 + x[1]), crtl.Data.OrderBy(x => x[0] * 100 + x[1]));
-            Assert.Equal("Row_9", crtl.SharedData.X_names[9]);
+            // Each row keeps its name.
+            Assert.Equal(crtl.Data.Select(x => names[Array.IndexOf(before, x)]), crtl.SharedData.X_names);
 
             var map = Dialogs.Field<Control>(crtl, "uCtrlClusteringMap");
             int width = map.Width;

@@ -98,6 +98,8 @@ namespace LabSOM2D.Tests
             Assert.Equal(20, parameters.alfaTimeToChange);
             Assert.Equal(60, parameters.MaxIter);
             var net = crtl.getNet();
+            // Batch SOM checked after a basic init: the basic trainer trains the basic net.
+            Dialogs.Click(crtl, "batchSOMToolStripMenuItem");
             InitAndTrainAgain(crtl, net);
             Assert.Equal(typeof(SOMTrainer), crtl.SOMTrainer.GetType());
             SOMCoreTests.AssertRepresents(crtl.SharedData);
@@ -118,6 +120,8 @@ namespace LabSOM2D.Tests
             OpenMatrix(window, TwoGroupsFile(dir));
             Dialogs.Click(crtl, "toolStripButtonInit");
             Dialogs.Field<ToolStripTextBox>(crtl, "toolStripTextBoxIter").Text = "100000";
+            Dialogs.Click(crtl, "toolStripButtonTrain");
+            // A second Train while the first run goes on leaves that run alone.
             Dialogs.Click(crtl, "toolStripButtonTrain");
             Dialogs.Click(crtl, "toolStripButtonStop");
             var status = Dialogs.Field<Label>(crtl, "lbStatus");

@@ -63,16 +63,15 @@ namespace LabSOM2D.Controls
 		}
 
 		/// <summary>
-		/// Rebuilds only when the inclusive range from..to differs from the last one drawn. The
-		/// loop also stops at net.ne. Because lastFrom and lastTo start as 1 and 2, a first call
-		/// with exactly 1 and 2 draws nothing.
+		/// Rebuilds when the inclusive range from..to differs from the last one drawn or the panel
+		/// is empty. The loop also stops at net.ne.
 		/// </summary>
 		public void drawComponents(SOM.NET.Net Snet, int from, int to)
 		{
 			net = Snet;
-			if (lastFrom != from || lastTo != to)
+			if (lastFrom != from || lastTo != to || flowLayoutPanel.Controls.Count < 1)
 			{
-				flowLayoutPanel.Controls.Clear();
+				clearComponents();
 				// for each component
 				for (int i = from; i <= to && i < net.ne; i++)
 				{
@@ -277,7 +276,7 @@ namespace LabSOM2D.Controls
 			}
 			else
 			{
-				for (int i = 0; i < this.flowLayoutPanel.Controls.Count; i++)
+				for (int i = this.flowLayoutPanel.Controls.Count - 1; i >= 0; i--)
 				{
 					UserControl uc = (UserControl)(this.flowLayoutPanel.Controls[i]);
 					uc.Dispose();
@@ -390,8 +389,8 @@ namespace LabSOM2D.Controls
 		/// </summary>
 		private void saveMap(System.Windows.Forms.FlowLayoutPanel flp, String fileName, int i)
 		{
-			string[] nameInParts = fileName.Split('.');
-			if (nameInParts.Length == 2)
+			string[] nameInParts = { System.IO.Path.ChangeExtension(fileName, null), System.IO.Path.GetExtension(fileName).TrimStart('.') };
+			if (nameInParts[1] != "")
 			{
 				((UCtrlMapaComponenteH)flp.Controls[0]).ExportToPng(nameInParts[0] + i.ToString() + "." + nameInParts[1]);
 			}
@@ -402,15 +401,14 @@ namespace LabSOM2D.Controls
 		}
 
 		/// <summary>
-		/// The file name is split on every '.'. With exactly two parts the index goes before the
-		/// extension, so "Comp.png" with i = 3 gives "Comp3.png". With any other count, such as
-		/// "Comp" with no dot, the index and ".png" are appended to the first part, giving
-		/// "Comp3.png".
+		/// The index goes before the file name's extension, so "Comp.png" with i = 3 gives
+		/// "Comp3.png". A name without an extension, such as "Comp", gets the index and ".png",
+		/// giving "Comp3.png". Dots in folder names are kept.
 		/// </summary>
 		private void saveMap(String fileName, int i)
 		{
-			string[] nameInParts = fileName.Split('.');
-			if (nameInParts.Length == 2)
+			string[] nameInParts = { System.IO.Path.ChangeExtension(fileName, null), System.IO.Path.GetExtension(fileName).TrimStart('.') };
+			if (nameInParts[1] != "")
 			{
 				((UCtrlMapaComponenteH)flowLayoutPanel.Controls[i]).ExportToPng(nameInParts[0] + i.ToString() + "." + nameInParts[1]);
 			}
@@ -429,16 +427,16 @@ namespace LabSOM2D.Controls
 			if (saveFileDialog1.ShowDialog().Equals(System.Windows.Forms.DialogResult.OK))
 			{
 				string filename = saveFileDialog1.FileName;
-				flowLayoutPanel.Controls.Clear();
+				clearComponents();
 				for (int i = 0; i < sNet.ne; i++)
 				{
-					AddComponentWPFMap(sNet.ComponentNames[i], sNet.width, sNet.height, getComponentValuesM(sNet, i));
+					AddComponentWPFMap(sNet.ComponentNames[i], sNet.height, sNet.width, getComponentValuesM(sNet, i));
 					// The control is refreshed and the thread pauses briefly before export, so
 					// that the drawn map is shown when the image is taken.
 					this.Refresh();
                     System.Threading.Thread.Sleep(1);
 					saveMap(flowLayoutPanel, filename, i);
-					flowLayoutPanel.Controls.Clear();
+					clearComponents();
 				}
 			}
 		}

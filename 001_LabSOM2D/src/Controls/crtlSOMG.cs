@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Clustering;
 using ComponentesGraficosWPF;
@@ -151,8 +152,9 @@ namespace LabSOM2D.Controls
             // change leave the data as it was.
             if ((puntos != null) && (sharedData.net != null) && validateDimension(puntos))
             {
-                // Rows are shuffled before being stored. Row names are then regenerated as Row_0,
-                // Row_1 and so on, so any earlier names are replaced.
+                // Rows are shuffled before being stored. Rows of the current data keep their names;
+                // other points get names generated as Row_0, Row_1 and so on.
+                var names = puntos == sharedData.X ? sharedData.X_names : null;
                 sharedData.X = new dataGenerator().revuelve(puntos);
                 if (sharedData.net != null)
                 {
@@ -167,7 +169,7 @@ namespace LabSOM2D.Controls
                 sharedData.X_names = new string[sharedData.X.Length];
                 for (int i = 0; i < sharedData.X.Length; i++)
                 {
-                    sharedData.X_names[i] = "Row_" + i;
+                    sharedData.X_names[i] = names != null ? names[Array.IndexOf(puntos, sharedData.X[i])] : "Row_" + i;
                 }
             }
         }
@@ -313,8 +315,9 @@ namespace LabSOM2D.Controls
 
         private void train()
         {
-            // Training starts only when data is loaded, a net exists, and their dimensions agree.
-            if (validateContext())
+            // Training starts only when no run is going on, data is loaded, a net exists, and their
+            // dimensions agree.
+            if (!backgroundWorker1.IsBusy && validateContext())
             {
                 preparTrain(true);
 
@@ -416,9 +419,9 @@ namespace LabSOM2D.Controls
             toolStripProgressBar2.Value = 1;
             toolStripProgressBar2.Step = 1;
 
-            // The casts to BatchSOMTrainer rely on init having created a batch trainer whenever
-            // the Batch SOM item is checked.
-            if (batchSOMToolStripMenuItem.Checked)
+            // The k-means settings apply to the batch trainer that init created; a net initialised
+            // as basic keeps its basic trainer even if Batch SOM is checked afterwards.
+            if (somTrainer is BatchSOMTrainer)
             {
                 if (kMeansToolStripMenuItem.Checked)
                 {
@@ -439,7 +442,10 @@ namespace LabSOM2D.Controls
         {
             if (sharedData.X != null)
             {
-                sharedData.X = new dataGenerator().revuelve(sharedData.X);
+                var rows = sharedData.X;
+                sharedData.X = new dataGenerator().revuelve(rows);
+                if (sharedData.X_names != null)
+                    sharedData.X_names = sharedData.X.Select(x => sharedData.X_names[Array.IndexOf(rows, x)]).ToArray();
                 setPoints(sharedData.X, false);
             }
             else
@@ -1370,6 +1376,8 @@ namespace LabSOM2D.Controls
                     }
                 }
                 uCtrlClustering1.DatosEntrada = codebook;
+                // Evaluations cached for an earlier codebook no longer hold.
+                clusteringsEvaluationAll = clusteringsEvaluationMean = null;
                 uCtrlClustering1.Componentes = sharedData.net.ComponentNames;
                 uCtrlClustering1.Labels = sharedData.X_names;
                 // The clustering control uses the same distance as the net, selected by name.
@@ -1477,7 +1485,7 @@ namespace LabSOM2D.Controls
             dataGridViewW.Rows.Clear();
             // The grid shows one row per weight component, under a header naming the neuron.
             var selectedNeuron = sharedData.net.neurons[i][j].w;
-            dataGridViewW.Columns[0].Name = "Neuron: " + (i) + ", " + (j);
+            dataGridViewW.Columns[0].HeaderText = "Neuron: " + (i) + ", " + (j);
             for (int k = 0; k < selectedNeuron.Length; k++)
             {
                 dataGridViewW.Rows.Add(new object[] { selectedNeuron[k] });
@@ -1796,7 +1804,9 @@ namespace LabSOM2D.Controls
                     catch (EndOfStreamException) { return; }
                     var body = ea.Body;
                     var message = Encoding.UTF8.GetString(body);
-                    lbReceivedFromRabbitMQ.Text = message + "  " + i;
+                    var text = message + "  " + i;
+                    // The label belongs to the UI thread; the reader hands the text over to it.
+                    BeginInvoke((Action)(() => lbReceivedFromRabbitMQ.Text = text));
                     // The counter appended to the label shows how many messages have been received
                     // so far.
                     i++;

@@ -887,10 +887,9 @@ namespace LabSOM2D.Ctrl {
 				allSam = false;
 			}
 			somTrainer.preparTraning(iter_, allSam, samples);
-			// The casts below assume init() built a BatchSOMTrainer. If the menu was switched to
-			// Batch SOM after init without pressing Init again, somTrainer is still a plain
-			// SOMTrainer and the cast throws InvalidCastException.
-			if (batchSOMToolStripMenuItem.Checked) {
+			// The k-means settings apply to the BatchSOMTrainer that init() built; a net initialised
+			// as basic keeps its plain SOMTrainer even if Batch SOM is checked afterwards.
+			if (somTrainer is SOMComponets.NET.Batch.BatchSOMTrainer) {
 				if (kMeansToolStripMenuItem.Checked) {
 					int iterOfKMeans = Convert.ToInt16(toolStripTextBoxIterOfKMeans.Text);
 					((SOMComponets.NET.Batch.BatchSOMTrainer)somTrainer).doKameasIter = iterOfKMeans;
@@ -1028,7 +1027,9 @@ namespace LabSOM2D.Ctrl {
 		}
 
 		private void toolStripComboBoxMultiSOMLevelSelector_SelectedIndexChanged(object sender, EventArgs e) {
-			// The selector shows level indexes, and SelectedItem is the boxed int added above.
+			// The selector shows level indexes, and SelectedItem is the boxed int added above. It is
+			// null while Items.Clear empties the selector for new levels.
+			if (toolStripComboBoxMultiSOMLevelSelector.SelectedItem == null) return;
 			this.SOMNet = (Net)multiSOM.maps[(int)toolStripComboBoxMultiSOMLevelSelector.SelectedItem];
 			this.gslUserControl.Refresh();
 		}

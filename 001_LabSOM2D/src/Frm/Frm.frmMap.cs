@@ -49,8 +49,14 @@ namespace LabSOM2D.Frm
             if (sFileDImage.ShowDialog().Equals(DialogResult.OK))
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                gslUserControl1.saveImagUM1(sFileDImage.FileName);
-                this.Cursor = Cursors.Default;
+                try
+                {
+                    gslUserControl1.saveImagUM1(sFileDImage.FileName);
+                }
+                finally
+                {
+                    this.Cursor = Cursors.Default;
+                }
             }
         }
 

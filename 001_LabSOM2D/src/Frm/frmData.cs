@@ -68,8 +68,10 @@ namespace LabSOM2D.Frm
 
         private void generateCuadratic()
         {
-            // Convert.ToInt16 throws on non-numeric text and on counts above 32767.
-            points = Convert.ToInt16(txtNoPoints.Text);
+            // A count that is not a whole number leaves the preview as it was.
+            int count;
+            if (!int.TryParse(txtNoPoints.Text, out count)) return;
+            points = count;
             size = Convert.ToDouble(txtScale.Text);
             // SelectedItem is the string "2" or "3" from the combo's items, so it converts
             // straight to the dimension.

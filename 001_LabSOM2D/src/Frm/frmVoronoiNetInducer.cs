@@ -87,8 +87,8 @@
 		}
 
 		/// <summary>
-		/// L is read row by row with a stride equal to the number of rows, so with 3 rows cell
-		/// [1][2] reads L[1*3+2] = L[5]. The net must already be set on the map control, since the
+		/// L is read row by row with a stride equal to the row length, so with 4 columns cell
+		/// [1][2] reads L[1*4+2] = L[6]. The net must already be set on the map control, since the
 		/// array shape comes from net.neurons.
 		/// </summary>
 		private void makeHighVoronoiMAtrix(double[] L, int factor) {
@@ -102,7 +102,7 @@
 
 			for (int i = 0; i < inducedHigh.Length; i++) {
 				for (int j = 0; j < inducedHigh[i].Length; j++) {
-					inducedHigh[i][j] = (float)(L[i * inducedHigh.Length + j] * factor);
+					inducedHigh[i][j] = (float)(L[i * inducedHigh[i].Length + j] * factor);
 				}
 			}
 		}

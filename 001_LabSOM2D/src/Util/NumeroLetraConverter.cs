@@ -18,25 +18,25 @@ namespace LabSOM2D.Util
             // Truncation toward zero means negatives from -0.99 to 0 take the zero branch, and
             // other negatives get only "PESOS".
             floor = (long) numero;
+            // Cents are taken from the rounded value times 100. For example, 12.34 gives 1234
+            // - 1200 = 34.
+            long RXX = (long)Math.Round((numero * 100), 2);
+            decimales = (int) (RXX - (floor*100));
 
             if (floor == 0)
             {
                 valor = " CERO PESOS";
-                return valor;
+                return decimales > 0 ? valor + " " + decimales.ToString() + "/100 M.N" : valor;
             }
             if (floor == 1)
             {
                 valor = " UN PESO";
-                return valor;
+                return decimales > 0 ? valor + " " + decimales.ToString() + "/100 M.N" : valor;
             }
             if (floor > 1)
             {
                 valor = "";
 
-                // Cents are taken from the rounded value times 100. For example, 12.34 gives 1234
-                // - 1200 = 34.
-                long RXX = (long)Math.Round((numero * 100), 2);
-                decimales = (int) (RXX - (floor*100));
                 //determina partes para analizar
                 millones = (int)(floor / 1000000); //Cuantos Millones hay
                 // This recomputes from numero with a cast, dropping the fraction. For 2,345,678.9

@@ -90,9 +90,9 @@ namespace LabSOM2D.Util
         {
             float medio = (float)size / 2;
             int pos = 0;
-            // The array holds size*size slots. With an odd or fractional size the float loop runs
-            // a different number of steps, so the count and the array length can differ.
-            double[][] grid = new double[(int)(size * size)][];
+            // The loop runs ceil(size) steps on each axis, so a fractional size such as 2.5 gives
+            // 3 x 3 points.
+            double[][] grid = new double[(int)(Math.Ceiling(size) * Math.Ceiling(size))][];
             for (float i = -medio; i < medio; i++)
                 for (float j = -medio; j < medio; j++)
                 {
@@ -106,8 +106,8 @@ namespace LabSOM2D.Util
         public double[][] generate3DGridPoints(double size)
         {
             float medio = (float)size / 2;
-            // Same lattice rule as the 2D grid, with size^3 slots filled in i, j, k order.
-            double[][] grid = new double[(int)(size * size * size)][];
+            // Same lattice rule as the 2D grid, with ceil(size)^3 slots filled in i, j, k order.
+            double[][] grid = new double[(int)(Math.Pow(Math.Ceiling(size), 3))][];
             int pos = 0;
             for (float i = -medio; i < medio; i++)
                 for (float j = -medio; j < medio; j++)
@@ -801,7 +801,7 @@ namespace LabSOM2D.Util
                     // Klein bottle: r grows from 2 at theta = 0 to 6 at theta = π. The x and y
                     // branches switch at theta = π, and the result is scaled by 1/4.
                     double r = 4 * (1 - Math.Cos(theta) / 2);
-                    double x = theta < Math.PI ? 6 * Math.Cos(theta) * (1 + Math.Sin(theta) + r * Math.Cos(theta) * Math.Cos(phi)) : 6 * Math.Cos(theta) * (1 + Math.Sin(theta) + r * Math.Cos(phi + Math.PI));
+                    double x = theta < Math.PI ? 6 * Math.Cos(theta) * (1 + Math.Sin(theta)) + r * Math.Cos(theta) * Math.Cos(phi) : 6 * Math.Cos(theta) * (1 + Math.Sin(theta)) + r * Math.Cos(phi + Math.PI);
                     double y = theta > Math.PI ? 16 * Math.Sin(theta) : 16 * Math.Sin(theta) + r * Math.Sin(theta) * Math.Cos(phi);
                     double z = r * Math.Sin(phi);
                     x = x / 4;
