@@ -41,7 +41,7 @@ namespace Clustering
             // A length mismatch returns zero, the same as an exact match, so callers cannot tell
             // the two apart.
             if (dato.Length != _vector.Length)
-                return -0;
+                return 0;
 
             for (int i = 0; i < dato.Length; i++)
             {
@@ -118,7 +118,7 @@ namespace Clustering
         /// </summary>
         public virtual void Add(double[] data)
         {
-            ((System.Collections.IList)this).Add((object)data);
+            ((System.Collections.IList)this).Add(data);
             for (int i = 0; i < data.Length; i++)
             {
                 _clusterSum[i] = _clusterSum[i] + data[i];

@@ -12,7 +12,7 @@ namespace Clustering
 
         public virtual void Add(Cluster cluster)
         {
-            ((System.Collections.IList)this).Add((object)cluster);
+            ((System.Collections.IList)this).Add(cluster);
         }
 
         public ClusterCollection(int noClusters, int dimension)

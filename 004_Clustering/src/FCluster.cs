@@ -14,7 +14,7 @@ namespace Clustering
         public double[] clusterCenter;
         private double[] lastClusterCenter;
 
-        public FCluster(double[][] X, int noCluters, double m, int seed)
+        public FCluster(double[][] X, int noClusters, double m, int seed)
         {
             clusterBelongings = new System.Collections.ArrayList();
             clusterCenter = new double[X[0].Length];
@@ -77,7 +77,7 @@ namespace Clustering
 
         public virtual void Add(double[] data)
         {
-            ((System.Collections.IList)this).Add((object)data);
+            ((System.Collections.IList)this).Add(data);
         }
 
 

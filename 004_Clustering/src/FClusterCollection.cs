@@ -11,7 +11,7 @@ namespace Clustering
     {
         public virtual void Add(FCluster cluster)
         {
-            ((System.Collections.IList)this).Add((object)cluster);
+            ((System.Collections.IList)this).Add(cluster);
         }
 
         public virtual FCluster this[int Index]
