@@ -106,8 +106,7 @@ namespace ComponentesGraficosWPF {
                 // Disposing a child control takes it out of its parent's collection, so the loop
                 // walks backwards to keep the remaining indices valid.
                 for (int i = this.flowLayoutPanel.Controls.Count - 1; i >= 0; i--) {
-                    UserControl ctrWPF = ((UserControl)this.flowLayoutPanel.Controls[i]);
-                    ctrWPF.Dispose();
+                    this.flowLayoutPanel.Controls[i].Dispose();
                 }
                 this.flowLayoutPanel.Controls.Clear();
             }
@@ -185,8 +184,7 @@ namespace ComponentesGraficosWPF {
             // ".png"; dots in folder names are kept.
             string[] nombreCompleto = { System.IO.Path.ChangeExtension(fileName, null), System.IO.Path.GetExtension(fileName).TrimStart('.') };
             if (nombreCompleto[1] != "") {
-                UCtrlMapaComponenteH aux = ((UCtrlMapaComponenteH)(flowLayoutPanel.Controls[i]));
-                aux.ExportToPng(nombreCompleto[0] + i + "." + nombreCompleto[1]);
+                ((UCtrlMapaComponenteH)(flowLayoutPanel.Controls[i])).ExportToPng(nombreCompleto[0] + i + "." + nombreCompleto[1]);
             }
             else
                 ((UCtrlMapaComponenteH)(flowLayoutPanel.Controls[i])).ExportToPng(nombreCompleto[0] + i + ".png");

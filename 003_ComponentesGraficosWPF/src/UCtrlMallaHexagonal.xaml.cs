@@ -237,10 +237,9 @@ namespace ComponentesGraficosWPF
         {
             Polygon selectedN = sender as Polygon;
 
-            string a = selectedN.Name;
             // Polygon names follow "Polygon_i_j" from dibujaHexagono. Splitting on '_' gives the
             // coordinates at indexes 1 and 2.
-            string[] name = a.Split('_');
+            string[] name = selectedN.Name.Split('_');
 
             if (name[0] == "Polygon")
             {
@@ -314,10 +313,9 @@ namespace ComponentesGraficosWPF
         }
 
         NeighborsNotInMyClustering[][] neighborsNotInMyClustering;
-        private Boolean isInMayClustering(int i, int j, int ii, int jj)
+        private Boolean isInMyClustering(int i, int j, int ii, int jj)
         {
-            Boolean ret = true;
-            return ret;
+            return true;
         }
 
         public NeighborsNotInMyClustering[][] NeighborsNotInMyClustering

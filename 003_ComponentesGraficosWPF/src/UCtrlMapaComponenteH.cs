@@ -133,7 +133,7 @@ namespace ComponentesGraficosWPF
         public void dibujaMalla(int height, int width, double[][] valoresColores)
         {
             // Must run first, because medio, r1 and r2 all come from valorMaximo and valorMinimo.
-            buscaValorresMaximoYMinimo(valoresColores);
+            buscaValoresMaximoYMinimo(valoresColores);
             colores = new System.Windows.Media.Color[valoresColores.Length][];
 
             double medio = (valorMaximo + valorMinimo) / 2;
@@ -153,9 +153,9 @@ namespace ComponentesGraficosWPF
                     {
                         double amarilloRojo = 255 * (valoresColores[i][j] - valorMinimo) / r1;
                         color.R = (byte)(amarilloRojo);
-                        color.G = (byte)(255);
-                        color.B = (byte)(0);
-                        color.A = (byte)255;
+                        color.G = 255;
+                        color.B = 0;
+                        color.A = 255;
 
                         // The minimum itself yields R=0, G=255; that colour becomes the green end
                         // of the legend.
@@ -171,10 +171,10 @@ namespace ComponentesGraficosWPF
                         // and the maximum reaches G=0. When all values are equal every cell is
                         // medio, yellow.
                         double amarilloRojo = r2 == 0 ? 0 : 255 * (valoresColores[i][j] - medio) / r2;
-                        color.R = (byte)(255);
+                        color.R = 255;
                         color.G = (byte)(255 - amarilloRojo);
-                        color.B = (byte)(0);
-                        color.A = (byte)(255);
+                        color.B = 0;
+                        color.A = 255;
                         if (valoresColores[i][j] == valorMaximo)
                         {
                             this.red = color;
@@ -199,7 +199,7 @@ namespace ComponentesGraficosWPF
         /// </summary>
         public void dibujaMallaAmarilloRojo(int height, int width, double[][] valoresColores)
         {
-            buscaValorresMaximoYMinimo(valoresColores);
+            buscaValoresMaximoYMinimo(valoresColores);
             valorMedio = (valorMaximo + valorMinimo) / 2;
             colores = new System.Windows.Media.Color[valoresColores.Length][];
             double r = (valorMaximo - valorMinimo);
@@ -215,10 +215,10 @@ namespace ComponentesGraficosWPF
                     var color = new System.Windows.Media.Color();
 
                     double amarilloRojo = r == 0 ? 0 : 254 * (valoresColores[i][j] - valorMinimo) / r;
-                    color.R = (byte)(254);
+                    color.R = 254;
                     color.G = (byte)(254 - amarilloRojo);
-                    color.B = (byte)(0);
-                    color.A = (byte)(254);
+                    color.B = 0;
+                    color.A = 254;
                     colores[i][j] = color;
                 }
             }
@@ -236,7 +236,7 @@ namespace ComponentesGraficosWPF
         {
             if (minGray > 0 && maxGray < 255)
             {
-                buscaValorresMaximoYMinimo(valoresColores);
+                buscaValoresMaximoYMinimo(valoresColores);
                 valorMedio = (valorMaximo + valorMinimo) / 2;
                 double r = (valorMaximo - valorMinimo);
                 double limRange = maxGray - minGray;
@@ -254,7 +254,7 @@ namespace ComponentesGraficosWPF
                         color.R = (byte)(254 - tone);
                         color.G = (byte)(254 - tone);
                         color.B = (byte)(254 - tone);
-                        color.A = (byte)(255);
+                        color.A = 255;
                         colores[i][j] = color;
                     }
                 }
@@ -297,7 +297,7 @@ namespace ComponentesGraficosWPF
         /// Seeds both extremes from the first cell, so the array needs at least one row and that
         /// row at least one value; rows after it may be empty.
         /// </summary>
-        private void buscaValorresMaximoYMinimo(double[][] valoresColores)
+        private void buscaValoresMaximoYMinimo(double[][] valoresColores)
         {
             valorMaximo = valorMinimo = valoresColores[0][0];
 

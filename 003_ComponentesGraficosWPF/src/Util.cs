@@ -1,4 +1,3 @@
-using ComponentesGraficosWPF;
 using System;
 
 namespace ComponentesGraficosWPF
@@ -38,7 +37,7 @@ namespace ComponentesGraficosWPF
             }
             else
             {
-                return (-1)+"";
+                return "-1";
             }
             return cadenaResultado;
         }

@@ -160,8 +160,8 @@ namespace ComponentesGraficosWPF
             // rectangle is first filled.
             comboBox1.SelectedIndex = 0;
 
-            SolidColorBrush backHereGroundColor = new SolidColorBrush((Color)comboBox1.SelectedItem);
-            rectangle1.Fill = backHereGroundColor;
+            SolidColorBrush backgroundColor = new SolidColorBrush((Color)comboBox1.SelectedItem);
+            rectangle1.Fill = backgroundColor;
         }
 
         /// <summary>
@@ -170,8 +170,8 @@ namespace ComponentesGraficosWPF
         /// </summary>
         private void comboBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-                SolidColorBrush backHereGroundColor = new SolidColorBrush((Color)comboBox1.SelectedItem);
-                rectangle1.Fill = backHereGroundColor;
+                SolidColorBrush backgroundColor = new SolidColorBrush((Color)comboBox1.SelectedItem);
+                rectangle1.Fill = backgroundColor;
         }
 
         /// <summary>
