@@ -226,9 +226,7 @@ namespace SOM.NET
 		/// </summary>
 		private double getDiference(Neuron win, Neuron other)
 		{
-			double d=(win.graphicalPos-other.graphicalPos).magnitude2();
-    
-			return d;
+			return (win.graphicalPos-other.graphicalPos).magnitude2();
 		}
 
 		/// <summary>

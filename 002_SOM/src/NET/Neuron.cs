@@ -349,19 +349,19 @@ namespace SOM.NET
 				
 				// Integer draw in 0..size-1 shifted down by size/2; size 12 gives -6..5. Weight
 				// vectors longer than 3 are left at zero.
-				w[0]=(double)(rnd.Next((int)size)-size/2.0);
-				w[1]=(double)(rnd.Next((int)size)-size/2.0);
+				w[0]=rnd.Next((int)size)-size/2.0;
+				w[1]=rnd.Next((int)size)-size/2.0;
 
 			}
 			else if(w.Length==3)
 			{
-				w[0]=(double)(rnd.Next((int)size)-size/2.0);
-				w[1]=(double)(rnd.Next((int)size)-size/2.0);
-				w[2]=(double)(rnd.Next((int)size)-size/2.0);
+				w[0]=rnd.Next((int)size)-size/2.0;
+				w[1]=rnd.Next((int)size)-size/2.0;
+				w[2]=rnd.Next((int)size)-size/2.0;
 			}
 			else if(w.Length==1)
 			{
-				w[0]=(double)(rnd.Next((int)size)-size/2.0);
+				w[0]=rnd.Next((int)size)-size/2.0;
 			}
 		}
 
@@ -374,21 +374,21 @@ namespace SOM.NET
 			if(w.Length==2)
 			{
 				
-				w[0]=(double)(rnd.Next((int)size)-size/2);
-				w[1]=(double)(rnd.Next((int)size)-size/2);
+				w[0]=rnd.Next((int)size)-size/2;
+				w[1]=rnd.Next((int)size)-size/2;
 
 			}
 			else if(w.Length==3)
 			{
 				
-				w[0]=(double)(rnd.Next((int)size)-size/2.0);
-				w[1]=(double)(rnd.Next((int)size)-size/2.0);
-				w[2]=(double)(rnd.Next((int)size)-size/2.0);
+				w[0]=rnd.Next((int)size)-size/2.0;
+				w[1]=rnd.Next((int)size)-size/2.0;
+				w[2]=rnd.Next((int)size)-size/2.0;
 
 			}
 			else if(w.Length==1)
 			{
-				w[0]=(double)(rnd.Next((int)size)-size/2.0);
+				w[0]=rnd.Next((int)size)-size/2.0;
 			}
 		}
 

@@ -86,16 +86,11 @@ namespace SOM.NET
 		/// </summary>
 		private void inicializaDistanciasEnReticulaA() {
 			int a=0;
-			int x=a, y=a;
+			int x=0, y=0;
 			double temp1, temp2;
 			int firstdif;
-			int a1=a, b1=a;
-			int k;
-
-			x = a1;
-			y=a1;
-			b1=a1;
-			k=a1;
+			int b1=0;
+			int k=0;
 
 			// w walks the upper triangle; y and b1 track the column and row of w, while x and k
 			// track those of v as v advances.
@@ -151,16 +146,11 @@ namespace SOM.NET
 		/// </summary>
 		private void inicializaDistanciasEnReticulaB() { 
 			int a = 0;
-			int x = a, y = a ;
+			int x = 0, y = 0;
 			double temp1, temp2;
 			int firstdif;
-			int a1 = a, b1 = a;
-			int k;
-
-			x = a1;
-			y = a1;
-			b1 = a1;
-			k = a1;
+			int b1 = 0;
+			int k = 0;
 
 			for(int w = 0; w < K; w++) {
 				temp1 = y%2;

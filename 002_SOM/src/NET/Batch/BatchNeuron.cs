@@ -43,7 +43,7 @@ namespace SOM.NET.Batch
 		/// Recomputes the mean of the cell (voronoiVectors) only after a vector has been added; with
 		/// none it divides by zero and yields NaN. voronoiChanged is never reset here.
 		/// </summary>
-		public void calculaCnetroideVoronoi()
+		public void calculaCentroideVoronoi()
 		{
 			if(voronoiChanged)
 			{
@@ -84,7 +84,7 @@ namespace SOM.NET.Batch
 				Random rnd=new Random();
 				for (int i=0;i<w.Length;i++)
 				{
-					w[i]=(double)(rnd.Next((int)size)-size/2);
+					w[i]=rnd.Next((int)size)-size/2;
 				}	
 			}
 			else

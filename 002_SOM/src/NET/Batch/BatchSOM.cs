@@ -124,7 +124,7 @@ namespace SOM.NET.Batch
 			{
 				for(int j=0;j<this.ns;j++)
 				{
-					neurons[i][j].calculaCnetroideVoronoi();
+					neurons[i][j].calculaCentroideVoronoi();
 				}
 			}
 		}
@@ -204,8 +204,7 @@ namespace SOM.NET.Batch
 		{	
 			// graphicalPos gives positions on the map grid, not in weight space, and the squared
 			// length is returned without a square root.
-			double aux =(win.graphicalPos-other.graphicalPos).magnitude2();
-			return  aux;
+			return (win.graphicalPos-other.graphicalPos).magnitude2();
 		}
 	
 

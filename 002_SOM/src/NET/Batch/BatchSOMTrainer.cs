@@ -293,7 +293,7 @@ namespace SOM.NET.Batch
           calculateXVoronoi();
           // Moves each neuron straight to its own cell centroid with no neighbourhood smoothing;
           // neurons with empty cells keep their weights.
-          upDateRedAsKameans();
+          upDateRedAsKMeans();
           i_step = 0;
           t_step++;
       }
@@ -306,7 +306,7 @@ namespace SOM.NET.Batch
               this.addToWinnerLastTime(sharedData.X[i], i);
           }
           calculateXVoronoi();
-          upDateRedAsKameans();
+          upDateRedAsKMeans();
           i_step = 0;
           t_step++;
       }
@@ -325,7 +325,7 @@ namespace SOM.NET.Batch
                   for (int j = 0; j < sharedData.net.width; j++)
                   {
                       BatchNeuron neurona = (BatchNeuron)sharedData.net.neurons[i][j];
-                      neurona.calculaCnetroideVoronoi();
+                      neurona.calculaCentroideVoronoi();
                   }
               });
           }
@@ -336,7 +336,7 @@ namespace SOM.NET.Batch
                   for (int j = 0; j < sharedData.net.width; j++)
                   {
                       BatchNeuron neurona = (BatchNeuron)sharedData.net.neurons[i][j];
-                      neurona.calculaCnetroideVoronoi();
+                      neurona.calculaCentroideVoronoi();
                   }
               }
           }
@@ -387,7 +387,7 @@ namespace SOM.NET.Batch
           }
 
       }
-      private void upDateRedAsKameans()
+      private void upDateRedAsKMeans()
       {
           for (int i = 0; i < sharedData.net.height; i++)
           {
@@ -404,7 +404,7 @@ namespace SOM.NET.Batch
       private void actualizaBatchNeurona(BatchNeuron n1, double sigma)
       {
           double[] numerador = new double[n1.w.Length];
-          double denominador = 0f;
+          double denominador = 0;
 
           for (int i = 0; i < sharedData.net.height; i++)
           {
@@ -461,9 +461,7 @@ namespace SOM.NET.Batch
       {
           // Squared distance between grid positions; the Gaussian above expects a squared
           // distance.
-          double distancia = (win.graphicalPos - other.graphicalPos).magnitude2();
-
-          return distancia;
+          return (win.graphicalPos - other.graphicalPos).magnitude2();
       }
       #endregion
 

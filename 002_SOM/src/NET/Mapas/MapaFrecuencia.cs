@@ -31,7 +31,7 @@ namespace SOM.NET.Mapas
         {
             return new MapaFrecuencia(net_, dis, x_);
         }
-        public double[][] getValoresFrecuencua()
+        public double[][] getValoresFrecuencia()
         {
             double[][] frecuencia = new double[net.neurons.Length][];
             // Reassigns the samples, replacing whatever the cells held, so the net's cells change

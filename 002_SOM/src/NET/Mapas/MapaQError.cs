@@ -26,7 +26,7 @@ namespace SOM.NET.Mapas
                 qErrores[i] = new double[net.neurons[i].Length];
                 for (int j = 0; j < net.neurons[i].Length; j++)
                 {
-                    qErrores[i][j] = net.neurons[i][j].qError / (double)net.maxQE;
+                    qErrores[i][j] = net.neurons[i][j].qError / net.maxQE;
                 }
             }
             return qErrores;

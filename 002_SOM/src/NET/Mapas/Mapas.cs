@@ -93,7 +93,7 @@ namespace SOM.NET.Mapas
         {
             valoresUMatrix = new double[net.neurons.Length][];
             // Cell [0][0] seeds the min and max so they start from a real value, not a sentinel.
-            double minCasillaUMatrix = net.neurons[0][0].promUM=getDistanciaPromedioConVecinas(0, 0); ;
+            double minCasillaUMatrix = net.neurons[0][0].promUM=getDistanciaPromedioConVecinas(0, 0);
             double maxCasillaUMatrix = minCasillaUMatrix;
             this.promedioSumaComponentes = new double[net.neurons.Length][];
             this.valoresFrec = new double[net.neurons.Length][];
@@ -125,7 +125,7 @@ namespace SOM.NET.Mapas
                     valoresFrec[i][j] = net.neurons[i][j].voronoiVectors.Count / (double)net.maxFrec;
                     // Divides by net.maxQE, which this class does not set; it has to be filled in
                     // before these maps are built.
-                    valoresQerror[i][j] = net.neurons[i][j].qError / (double)net.maxQE;
+                    valoresQerror[i][j] = net.neurons[i][j].qError / net.maxQE;
 
                     promedioSumaComponentes[i][j] = promedioSumaCompVoronoi(i, j);
 

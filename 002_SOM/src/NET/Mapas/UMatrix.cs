@@ -4,13 +4,11 @@ namespace SOM.NET.Mapas
 {
     /// <summary>
     /// Clase que retorna loa valores de matriz U
+    /// Stand-alone U-matrix: the average weight distance from each neuron to its grid
+    /// neighbours.
     /// </summary>
     public class UMatrix
     {
-        /// <summary>
-        /// Stand-alone U-matrix: the average weight distance from each neuron to its grid
-        /// neighbours.
-        /// </summary>
         Net net;
         DistanciaMD distancia;
         private double[][] valoresUMatrix;
@@ -29,7 +27,7 @@ namespace SOM.NET.Mapas
             valoresUMatrix = new double[net.neurons.Length][];
             // Stores promUM on the neurons and updates net.minUM and net.maxUM as it goes, so it
             // changes the net as well as returning values.
-            double minCasillaUMatrix = net.neurons[0][0].promUM = getDistanciaPromedioConVecinas(0, 0); ;
+            double minCasillaUMatrix = net.neurons[0][0].promUM = getDistanciaPromedioConVecinas(0, 0);
             double maxCasillaUMatrix = minCasillaUMatrix;
             for (int i = 0; i < net.neurons.Length; i++)
             {

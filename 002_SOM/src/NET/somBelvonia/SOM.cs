@@ -158,63 +158,60 @@ namespace SOM.NET.somBelvonia
 
 		/// <summary>
 		/// Fills distanciasReticula symmetrically using the same walk as the A pass in netBelvonia;
-		/// diffDeRencMin and diffDeRenglMax track the column and row of j, and rAux and
-		/// diffDeRencMax track those of i.
+		/// y and b1 track the column and row of j, and x and k track those of i.
 		/// </summary>
 		private void inicializaDistanciasEnReticulaA() {
-			int temp=0;
-			double rTemp1, rTemp2;
-			int lim1;
-			int diffDeRenglMax=0;
-			int diffDeRencMin=0;
-			int diffDeRencMax;
-			int rAux = temp;
-
-			diffDeRenglMax = temp; diffDeRencMin = temp; diffDeRencMax=temp;
+			int a=0;
+			double temp1, temp2;
+			int firstdif;
+			int b1=0;
+			int y=0;
+			int k=0;
+			int x=0;
 
 			for(int j=0; j<K; j++) {
 				//Verifica si se trata de una posicion en el renglon par o non
-				rTemp1=diffDeRencMin%2;
+				temp1=y%2;
 
 				for(int i=j; i<K; i++) {
 					//Verifica si se trata de una posicion en el renglon par o non
-					rTemp2=rAux%2;
+					temp2=x%2;
 
-					//Calcula la diferencia de renglon lim1 entre la maxima y su minima
-					lim1 = (int)(Math.Sqrt(Math.Pow(rAux-diffDeRencMin,2)));
-					temp=lim1;
-					lim1 = diffDeRenglMax + lim1/2;
+					//Calcula la diferencia de renglon y entre la maxima y su minima
+					firstdif = (int)(Math.Sqrt(Math.Pow(x-y,2)));
+					a=firstdif;
+					firstdif = b1 + firstdif/2;
 
-					//Se si ambos renglones son pares ponle una a lim1 que es la diferencia en y
-					if(rTemp1==0 && rTemp2!=0) {
-						lim1++;
+					//Se si ambos renglones son pares ponle una a firstdif que es la diferencia en y
+					if(temp1==0 && temp2!=0) {
+						firstdif++;
 					}
 
 					//Si las dos columnas estan en el mismo renglon
-					if(diffDeRenglMax == diffDeRencMax || lim1 > diffDeRencMax) {
-						lim1 = diffDeRencMax;
+					if(b1 == k || firstdif > k) {
+						firstdif = k;
 					}
 
-					//Calcula la diferencia de renglon lim1 entre la maxima y su minima
-					temp = temp+(int)(Math.Sqrt(Math.Pow(diffDeRencMax-lim1,2)));
+					//Calcula la diferencia de renglon en x entre la maxima y su minima
+					a = a+(int)(Math.Sqrt(Math.Pow(k-firstdif,2)));
 
 					//Se guarda en el arreglo la distancia entre las i y j
-					distanciasReticula[j,i] = temp;
-					distanciasReticula[i,j] = temp;
+					distanciasReticula[j,i] = a;
+					distanciasReticula[i,j] = a;
 
-					//Obtienen el numero de renglon si y sj1 = posiciones en diffDeRenglMax, diffDeRencMax = posiciones en diffDeRencMin
-					diffDeRencMax = diffDeRencMax + (rAux+1)/columnas;
+					//Obtienen el numero de renglon si y sj1 = posiciones en y, k = posiciones en x
+					k = k + (x+1)/columnas;
 
 					//Obtienen el numero de columna
-					rAux = (rAux+1)%columnas;
+					x = (x+1)%columnas;
 				}
 
 				//Obtienen el numero de renglon
-				diffDeRenglMax = diffDeRenglMax + (diffDeRencMin+1)/columnas;
+				b1 = b1 + (y+1)/columnas;
 
-				diffDeRencMin = (diffDeRencMin+1)%columnas;
-				diffDeRencMax = diffDeRenglMax;
-				rAux = diffDeRencMin;
+				y = (y+1)%columnas;
+				k = b1;
+				x = y;
 			}
 		}
 
@@ -223,47 +220,45 @@ namespace SOM.NET.somBelvonia
 		/// it.
 		/// </summary>
 		private void inicializaDistanciasEnReticulaB() {
-			int temp = 0;
-			double rTemp1, rTemp2;
-			int lim1;
-			int diffDeRenglMax = 0;
-			int diffDeRencMin = 0;
-			int diffDeRencMax;
-			int rAux = temp;
-
-			diffDeRenglMax = temp; diffDeRencMin = temp; diffDeRencMax=temp;
+			int a = 0;
+			double temp1, temp2;
+			int firstdif;
+			int b1 = 0;
+			int y = 0;
+			int k = 0;
+			int x = 0;
 
 			for(int j=0; j<K; j++) {
-				rTemp1=diffDeRencMin%2;
+				temp1=y%2;
 
 				for(int i=j; i<K; i++) {
-					rTemp2=rAux%2;
-					lim1 = (int)(Math.Sqrt(Math.Pow(rAux-diffDeRencMin,2)));
-					temp=lim1;
-					lim1= diffDeRenglMax + lim1/2;
+					temp2=x%2;
+					firstdif = (int)(Math.Sqrt(Math.Pow(x-y,2)));
+					a=firstdif;
+					firstdif= b1 + firstdif/2;
 
-					if(rTemp1 !=0 && rTemp2==0) {
-						lim1++;
+					if(temp1 !=0 && temp2==0) {
+						firstdif++;
 					}
 
-					if(diffDeRenglMax==diffDeRencMax || lim1>diffDeRencMax) {
-						lim1=diffDeRencMax;
+					if(b1==k || firstdif>k) {
+						firstdif=k;
 					}
 
-					temp = temp+(int)(Math.Sqrt(Math.Pow(diffDeRencMax-lim1,2)));
+					a = a+(int)(Math.Sqrt(Math.Pow(k-firstdif,2)));
 
-					distanciasReticula[j,i] = temp;
-					distanciasReticula[i,j] = temp;
+					distanciasReticula[j,i] = a;
+					distanciasReticula[i,j] = a;
 
-					diffDeRencMax = diffDeRencMax + (rAux+1)/columnas;
+					k = k + (x+1)/columnas;
 				
-					rAux= (rAux+1)%columnas;
+					x= (x+1)%columnas;
 				}
 						
-				diffDeRenglMax= diffDeRenglMax+ (diffDeRencMin+1)/columnas;
-				diffDeRencMin = (diffDeRencMin+1)%columnas;
-				diffDeRencMax = diffDeRenglMax;
-				rAux = diffDeRencMin;
+				b1= b1+ (y+1)/columnas;
+				y = (y+1)%columnas;
+				k = b1;
+				x = y;
 			}
 		}
 
