@@ -278,8 +278,7 @@ namespace LabSOM2D.Controls
 			{
 				for (int i = this.flowLayoutPanel.Controls.Count - 1; i >= 0; i--)
 				{
-					UserControl uc = (UserControl)(this.flowLayoutPanel.Controls[i]);
-					uc.Dispose();
+					this.flowLayoutPanel.Controls[i].Dispose();
 				}
 				this.flowLayoutPanel.Controls.Clear();
 			}
@@ -494,7 +493,7 @@ namespace LabSOM2D.Controls
 			{
 				MessageBox.Show("Please enter an integer");
 				maxGrayToolStripTextBox.Text = "192";
-			};
+			}
 		}
 
 		/// <summary>

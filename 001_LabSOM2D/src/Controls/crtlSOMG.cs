@@ -278,7 +278,7 @@ namespace LabSOM2D.Controls
             lbNoWidth.Text = "" + sharedData.net.width;
         }
 
-        // 0= SOM bsicio 1 = batch
+        // 0= SOM básico 1 = batch
         private int getSOMType()
         {
             if (basicSOMToolStripMenuItem.Checked)
@@ -336,14 +336,14 @@ namespace LabSOM2D.Controls
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             var worker = (System.ComponentModel.BackgroundWorker)sender;
-            var SOMTrainer = (SOMTrainer)e.Argument;
+            var trainer = (SOMTrainer)e.Argument;
             if (progresiveToolStripMenuItem.Checked)
             {
                 somTrainer.trainShowingProgessivelyComponents(worker, e);
             }
             else
             {
-                SOMTrainer.train(worker, e);
+                trainer.train(worker, e);
             }
         }
 
@@ -647,8 +647,8 @@ namespace LabSOM2D.Controls
                 // is "Set2".
                 MapedLabels.Instancia.Add(new LabelSet(getLabelSets(), "Set" + MapedLabels.Instancia.Count));
                 // The dialog edits the set that was just added, which is the last one in the list.
-                var FrmSetToColor = new FrmFontSelection(MapedLabels.Instancia[MapedLabels.Instancia.Count - 1]);
-                FrmSetToColor.ShowDialog(this);
+                var frmFontSelection = new FrmFontSelection(MapedLabels.Instancia[MapedLabels.Instancia.Count - 1]);
+                frmFontSelection.ShowDialog(this);
                 uCtrPanelMapasWPF.drawLabels(true);
                 uCtrPanelComponentesWPF.drawLabels(true);
                 uCtrlClusteringMap.DrawLabels = true;
@@ -719,8 +719,8 @@ namespace LabSOM2D.Controls
 
         public void editLabelSettings()
         {
-            var LabelSetPropertiesEdition = new FrmLabelSetPropertiesEdition(MapedLabels.Instancia);
-            LabelSetPropertiesEdition.ShowDialog(this);
+            var labelSetPropertiesEdition = new FrmLabelSetPropertiesEdition(MapedLabels.Instancia);
+            labelSetPropertiesEdition.ShowDialog(this);
             uCtrPanelComponentesWPF.updateLabelProperties();
             uCtrPanelMapasWPF.updateLabelProperties();
             uCtrlClusteringMap.updateLabelProperties();
@@ -732,21 +732,20 @@ namespace LabSOM2D.Controls
             // Does nothing until a clustering exists.
             if (clustering != null)
             {
-                string stringex = "";
                 try
                 {
                     showClusteringContours = true;
                     neighborsNotInMyClustering = new NeighborsNotInMyClustering[sharedData.net.height][];
-                    var Neighbors = new Neighbors();
+                    var neighbors = new Neighbors();
                     for (int i = 0; i < sharedData.net.height; i++)
                     {
                         neighborsNotInMyClustering[i] = new NeighborsNotInMyClustering[sharedData.net.width];
                         for (int j = 0; j < sharedData.net.width; j++)
                         {
                             neighborsNotInMyClustering[i][j] = new NeighborsNotInMyClustering(i, j);
-                            foreach (string key in Neighbors.NeighborList)
+                            foreach (string key in neighbors.NeighborList)
                             {
-                                var coordenadasVecinosj1i1 = ComponentesGraficosWPF.Neighbors.getNeighborCoords(i, j, key);
+                                var coordenadasVecinosj1i1 = Neighbors.getNeighborCoords(i, j, key);
                                 // Neighbour coordinates can fall outside the grid at the edges, or
                                 // can be null. Those neighbours are skipped so edge neurons only
                                 // compare against neighbours that really exist.
@@ -775,8 +774,7 @@ namespace LabSOM2D.Controls
                 }
                 catch (Exception e)
                 {
-                    stringex = e.StackTrace;
-                    MessageBox.Show(this, "Error" + stringex);
+                    MessageBox.Show(this, "Error" + e.StackTrace);
                 }
                 // The views are refreshed even when the loop above failed part way. In that case
                 // they get whatever neighbour data was filled before the failure.
@@ -854,12 +852,12 @@ namespace LabSOM2D.Controls
         {
             // Tabs are matched by their visible text. Renaming a tab page stops its view from
             // being filled here.
-            if (tabControl.SelectedTab.Text.ToString().Equals("Errors") && (sharedData.net != null))
+            if (tabControl.SelectedTab.Text.Equals("Errors") && (sharedData.net != null))
             {
                 putVQErros(getVQE());
                 toolStrip2.Enabled = false;
             }
-            else if (tabControl.SelectedTab.Text.ToString().Equals("Components"))
+            else if (tabControl.SelectedTab.Text.Equals("Components"))
             {
                 if (sharedData.net != null)
                 {
@@ -867,7 +865,7 @@ namespace LabSOM2D.Controls
                     toolStrip2.Enabled = false;
                 }
             }
-            else if (tabControl.SelectedTab.Text.ToString().Equals("Maxima Components"))
+            else if (tabControl.SelectedTab.Text.Equals("Maxima Components"))
             {
                 if (sharedData.net != null)
                 {
@@ -875,7 +873,7 @@ namespace LabSOM2D.Controls
                     toolStrip2.Enabled = false;
                 }
             }
-            else if (tabControl.SelectedTab.Text.ToString().Equals("Maps"))
+            else if (tabControl.SelectedTab.Text.Equals("Maps"))
             {
                 if (sharedData.net != null)
                 {
@@ -883,14 +881,14 @@ namespace LabSOM2D.Controls
                     toolStrip2.Enabled = false;
                 }
             }
-            else if (tabControl.SelectedTab.Text.ToString().Equals("Net Data"))
+            else if (tabControl.SelectedTab.Text.Equals("Net Data"))
             {
                 if (sharedData.net != null)
                 {
                     addNetData();
                 }
             }
-            else if (tabControl.SelectedTab.Text.ToString().Equals("Clustering"))
+            else if (tabControl.SelectedTab.Text.Equals("Clustering"))
             {
                 if (sharedData.net != null)
                 {
@@ -1023,7 +1021,7 @@ namespace LabSOM2D.Controls
             // pending UI messages are pumped.
             if (som1.Proceso == null)
             {
-                var Entrenador = som1.VectoresReferencia();
+                var vectoresReferencia = som1.VectoresReferencia();
                 // The net is created with som1's rows as height and its columns as width. Random
                 // initialisation is off because the weights are overwritten just below.
                 sharedData.initNet(sharedData.X[0].Length, som1.Renglones(), som1.Columnas(), false);
@@ -1034,7 +1032,7 @@ namespace LabSOM2D.Controls
                 {
                     for (int j = 0; j < sharedData.net.width; j++)
                     {
-                        sharedData.net.neurons[i][j].w = Entrenador[i, j];
+                        sharedData.net.neurons[i][j].w = vectoresReferencia[i, j];
                     }
                 }
                 
@@ -1043,7 +1041,7 @@ namespace LabSOM2D.Controls
                     if (saveFileDialog1.ShowDialog(this).Equals(DialogResult.OK))
                     {
                         var archivo = new ReadSavePoints();
-                        archivo.saveVectors(saveFileDialog1.FileName, Entrenador, som1.Renglones(), sharedData.net.width, sharedData.net.ComponentNames);
+                        archivo.saveVectors(saveFileDialog1.FileName, vectoresReferencia, som1.Renglones(), sharedData.net.width, sharedData.net.ComponentNames);
                     }
                 }
             }
@@ -1096,19 +1094,19 @@ namespace LabSOM2D.Controls
             try
             {
                 incr = short.Parse(txtIncrOrDec.Text);
-                if (tabControl.SelectedTab.Text.ToString().Equals("Maps"))
+                if (tabControl.SelectedTab.Text.Equals("Maps"))
                 {
             uCtrPanelMapasWPF.modificaTamaño(incr);
                 }
-                else if (tabControl.SelectedTab.Text.ToString().Equals("Maxima Components"))
+                else if (tabControl.SelectedTab.Text.Equals("Maxima Components"))
                 {
             uCtrPanelMaximaComponentesWPF.modificaTamaño(incr);
                 }
-                else if (tabControl.SelectedTab.Text.ToString().Equals("Components"))
+                else if (tabControl.SelectedTab.Text.Equals("Components"))
                 {
             uCtrPanelComponentesWPF.modificaTamaño(incr);
                 }
-                else if (tabControl.SelectedTab.Text.ToString().Equals("Clustering"))
+                else if (tabControl.SelectedTab.Text.Equals("Clustering"))
                 {
                     // The clustering map is a WinForms control, so it is resized directly rather
                     // than through modificaTamaño.
@@ -1147,19 +1145,19 @@ namespace LabSOM2D.Controls
             try
             {
                 incr = short.Parse(txtIncrOrDec.Text);
-                if (tabControl.SelectedTab.Text.ToString().Equals("Maps"))
+                if (tabControl.SelectedTab.Text.Equals("Maps"))
                 {
             uCtrPanelMapasWPF.modificaTamaño(-incr);
                 }
-                else if (tabControl.SelectedTab.Text.ToString().Equals("Maxima Components"))
+                else if (tabControl.SelectedTab.Text.Equals("Maxima Components"))
                 {
             uCtrPanelMaximaComponentesWPF.modificaTamaño(-incr);
                 }
-                else if (tabControl.SelectedTab.Text.ToString().Equals("Components"))
+                else if (tabControl.SelectedTab.Text.Equals("Components"))
                 {
             uCtrPanelComponentesWPF.modificaTamaño(-incr);
                 }
-                else if (tabControl.SelectedTab.Text.ToString().Equals("Clustering"))
+                else if (tabControl.SelectedTab.Text.Equals("Clustering"))
                 {
                     uCtrlClusteringMap.Size = new Size(uCtrlClusteringMap.Size.Width - incr, uCtrlClusteringMap.Size.Height
                                                                                              - incr);
@@ -1200,7 +1198,7 @@ namespace LabSOM2D.Controls
                 saveFileDialog1.DefaultExt = ".txt";
                 if (saveFileDialog1.ShowDialog().Equals(DialogResult.OK))
                 {
-                    var DataInfo = new ArrayList();
+                    var dataInfo = new ArrayList();
 
                     for (int i = 0; i < sharedData.net.height; i++)
                     {
@@ -1223,14 +1221,14 @@ namespace LabSOM2D.Controls
                                         // same cluster.
                                         infoNeuron.Add(clustering[(j + (i * sharedData.net.width))]); //agrega cluster
                                     }
-                                    DataInfo.Add(infoNeuron);
+                                    dataInfo.Add(infoNeuron);
                                 }
                             }
                         }
                     }
 
                     var archivo = new ReadFile();
-                    archivo.saveData(saveFileDialog1.FileName, DataInfo);
+                    archivo.saveData(saveFileDialog1.FileName, dataInfo);
                 }
                 // Restores the default extension that other saves in this control rely on.
                 saveFileDialog1.DefaultExt = ".labS";
@@ -1264,7 +1262,7 @@ namespace LabSOM2D.Controls
             }
             if (cbxClusteringEval.SelectedIndex == 0)
             {
-                ///EValualcion normal
+                // Evaluación normal
                 System.Threading.Tasks.Parallel.For(0, clusteringEval.Length, (i) =>
                 {
                     clusteringEval[i] = ((ClusterCollection)clusterings_[i]).clusteringEvalAllData(sharedData.net.somParameters.distanciaMD);
@@ -1605,7 +1603,7 @@ namespace LabSOM2D.Controls
             saveFileDialog1.DefaultExt = ".txt";
             if (saveFileDialog1.ShowDialog().Equals(DialogResult.OK))
             {
-                var DataTemp = new double[sharedData.net.height * sharedData.net.width][];
+                var dataTemp = new double[sharedData.net.height * sharedData.net.width][];
                 var w = 0;
                 for (var i = 0; i < sharedData.net.height; i++)
                 {
@@ -1613,12 +1611,12 @@ namespace LabSOM2D.Controls
                     {
                         // Saves each neuron's graphical position, which includes the hexagonal
                         // offsets, rather than its weights.
-                        DataTemp[w] = sharedData.net.neurons[i][j].graphicalPos.toDoubleArray();
+                        dataTemp[w] = sharedData.net.neurons[i][j].graphicalPos.toDoubleArray();
                         w++;
                     }
                 }
                 var ioFile = new ReadSavePoints();
-                ioFile.savePoints(saveFileDialog1.FileName, DataTemp);
+                ioFile.savePoints(saveFileDialog1.FileName, dataTemp);
             }
         }
 
@@ -1667,7 +1665,7 @@ namespace LabSOM2D.Controls
                 saveFileDialog1.DefaultExt = ".txt";
                 if (saveFileDialog1.ShowDialog().Equals(DialogResult.OK))
                 {
-                    var DataInfo = new ArrayList();
+                    var dataInfo = new ArrayList();
 
                     for (int i = 0; i < sharedData.net.height; i++)
                     {
@@ -1682,14 +1680,14 @@ namespace LabSOM2D.Controls
                                     infoNeuron.Add(sharedData.net.neurons[i][j].mapedLabels[index]);
                                     infoNeuron.AddRange((double[])sharedData.net.neurons[i][j].vectorOfMappedLabels[index]); //clona w
                                     infoNeuron.Add(clustering[(j + (i * sharedData.net.width))]);//agrega cluster
-                                    DataInfo.Add(infoNeuron);
+                                    dataInfo.Add(infoNeuron);
                                 }
                             }
                         }
                     }
 
                     var archivo = new ReadFile();
-                    archivo.saveData(saveFileDialog1.FileName, DataInfo);
+                    archivo.saveData(saveFileDialog1.FileName, dataInfo);
                 }
                 saveFileDialog1.DefaultExt = ".labS";
             }
@@ -1703,7 +1701,7 @@ namespace LabSOM2D.Controls
                 saveFileDialog1.DefaultExt = ".txt";
                 if (saveFileDialog1.ShowDialog().Equals(DialogResult.OK))
                 {
-                    var DataInfo = new ArrayList();
+                    var dataInfo = new ArrayList();
 
                     for (int i = 0; i < sharedData.net.height; i++)
                     {
@@ -1714,12 +1712,12 @@ namespace LabSOM2D.Controls
                             // label.
                             infoNeuron.AddRange(sharedData.net.neurons[i][j].w); //clona w                            
                             infoNeuron.Add(clustering[(j + (i * sharedData.net.width))]);//agrega cluster
-                            DataInfo.Add(infoNeuron);
+                            dataInfo.Add(infoNeuron);
                         }
                     }
 
                     var archivo = new ReadFile();
-                    archivo.saveData(saveFileDialog1.FileName, DataInfo);
+                    archivo.saveData(saveFileDialog1.FileName, dataInfo);
                 }
                 saveFileDialog1.DefaultExt = ".labS";
             }
@@ -1733,7 +1731,7 @@ namespace LabSOM2D.Controls
                 saveFileDialog1.DefaultExt = ".txt";
                 if (saveFileDialog1.ShowDialog().Equals(DialogResult.OK))
                 {
-                    var DataInfo = new ArrayList();
+                    var dataInfo = new ArrayList();
 
                     for (int i = 0; i < sharedData.net.height; i++)
                     {
@@ -1746,14 +1744,14 @@ namespace LabSOM2D.Controls
                                     infoNeuron.Add(sharedData.net.neurons[i][j].voronoiLabels[index]);
                                     infoNeuron.AddRange((double[])sharedData.net.neurons[i][j].voronoiVectors[index]); //clona w
                                     infoNeuron.Add(clustering[(j + (i * sharedData.net.width))]);//agrega cluster
-                                    DataInfo.Add(infoNeuron);
+                                    dataInfo.Add(infoNeuron);
                                 }
                             }
                         }
                     }
 
                     var archivo = new ReadFile();
-                    archivo.saveData(saveFileDialog1.FileName, DataInfo);
+                    archivo.saveData(saveFileDialog1.FileName, dataInfo);
                 }
                 saveFileDialog1.DefaultExt = ".labS";
             }
@@ -1776,11 +1774,11 @@ namespace LabSOM2D.Controls
         private void toolStripButton1_Click_1(object sender, EventArgs e)
         {
             // The queue reader runs on its own thread so the blocking loop does not freeze the UI.
-            var trhead = new Thread(trainWithRabbitMQ);
+            var thread = new Thread(trainWithRabbitMQ);
             // The reader runs until the program exits, so it and its connection
             // (UseBackgroundThreadsForIO) must not keep the program alive after its window closes.
-            trhead.IsBackground = true;
-            trhead.Start();
+            thread.IsBackground = true;
+            thread.Start();
         }
 
         private void trainWithRabbitMQ()
@@ -1894,7 +1892,7 @@ namespace LabSOM2D.Controls
         private System.Windows.Forms.ToolStripMenuItem kMeansToolStripMenuItem;
         private System.Windows.Forms.ToolStripTextBox toolStripTextBoxIterOfKMeans;
         private System.Windows.Forms.OpenFileDialog openFile;
-        private System.Windows.Forms.ToolStripButton s;
+        private System.Windows.Forms.ToolStripButton toolStripButtonLoadLabels;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabPageData;
         private System.Windows.Forms.TabPage tabPageErrosGL;
@@ -2019,7 +2017,7 @@ namespace LabSOM2D.Controls
             this.toolStripTextBoxIter = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripButtonStop = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.s = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonLoadLabels = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButtonMix = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
@@ -2155,7 +2153,7 @@ namespace LabSOM2D.Controls
             this.toolStripTextBoxIter,
             this.toolStripButtonStop,
             this.toolStripSeparator2,
-            this.s,
+            this.toolStripButtonLoadLabels,
             this.toolStripSeparator3,
             this.toolStripButtonMix,
             this.toolStripSeparator6,
@@ -2368,14 +2366,14 @@ namespace LabSOM2D.Controls
             // 
             // s
             // 
-            this.s.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.s.Image = ((System.Drawing.Image)(resources.GetObject("s.Image")));
-            this.s.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.s.Name = "s";
-            this.s.Size = new System.Drawing.Size(73, 24);
-            this.s.Text = "Load Labels";
-            this.s.Visible = false;
-            this.s.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButtonLoadLabels.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButtonLoadLabels.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonLoadLabels.Image")));
+            this.toolStripButtonLoadLabels.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonLoadLabels.Name = "toolStripButtonLoadLabels";
+            this.toolStripButtonLoadLabels.Size = new System.Drawing.Size(73, 24);
+            this.toolStripButtonLoadLabels.Text = "Load Labels";
+            this.toolStripButtonLoadLabels.Visible = false;
+            this.toolStripButtonLoadLabels.Click += new System.EventHandler(this.toolStripButton4_Click);
             // 
             // toolStripSeparator3
             // 

@@ -20,8 +20,8 @@ namespace LabSOM2D.Util
             floor = (long) numero;
             // Cents are taken from the rounded value times 100. For example, 12.34 gives 1234
             // - 1200 = 34.
-            long RXX = (long)Math.Round((numero * 100), 2);
-            decimales = (int) (RXX - (floor*100));
+            long centavos = (long)Math.Round((numero * 100), 2);
+            decimales = (int) (centavos - (floor*100));
 
             if (floor == 0)
             {
